@@ -1,0 +1,29 @@
+namespace SolsaTia
+{
+    public class CPTICustomFuelSenderSelected : IVerification
+    {
+        public bool VerifyParameter(Parameter parameter)
+        {
+            bool changed = false;
+
+            short customSelected;
+            FactoryProducts.GetParameterById(ProductId.CPTI, ParameterId.NV_FUEL_SACLING_INFO).GetRawValueAs(out customSelected);
+
+
+            // Shown only when fuel scaling info is exactly 1. Any other value, negatives included,
+            // hides it.
+            if(customSelected == 1 && !parameter.Enabled)
+            {
+                parameter.Enabled = true;
+                changed = true;
+            }
+            else if(customSelected != 1 && parameter.Enabled)
+            {
+                parameter.Enabled = false;
+                changed = true;
+            }
+            
+            return changed;
+        }
+    }
+}

@@ -1,0 +1,12 @@
+using System;
+
+namespace SolsaTia
+{
+    public class ThemeEventArgs : System.EventArgs
+    {
+        public ThemeEventArgs()
+        {
+
+        }
+    }
+}
