@@ -71,6 +71,22 @@ namespace SolsaTia
         /// LED_DISPLAY
         /// </summary>
         LED_DISPLAY = 18,
+
+        /// <summary>
+        /// The tree gives no codes for the members below, so each takes the next free number of
+        /// its range: 19 and 20 after LED_DISPLAY, 34 to 37 after CP800C.
+        /// </summary>
+        CP260 = 19,
+
+        CP260SB = 20,
+
+        CP900 = 34,
+
+        CP1000 = 35,
+
+        LC40 = 36,
+
+        LC45 = 37,
     }
 
     /// <summary>

@@ -13,6 +13,21 @@ namespace SolsaTia
         private bool m_bIsEnabled;
 
         //Constructor
+        public Parameter(ParameterId parameterid, ParameterGroupId parametergroupid, UInt32 TargetAddress, UInt32 TargetNoOfBytes)
+            : this(parameterid, parametergroupid, TargetAddress, TargetNoOfBytes, false, null)
+        {
+        }
+
+        public Parameter(ParameterId parameterid, ParameterGroupId parametergroupid, UInt32 TargetAddress, UInt32 TargetNoOfBytes, bool bIsReadOnly)
+            : this(parameterid, parametergroupid, TargetAddress, TargetNoOfBytes, bIsReadOnly, null)
+        {
+        }
+
+        public Parameter(ParameterId parameterid, ParameterGroupId parametergroupid, UInt32 TargetAddress, UInt32 TargetNoOfBytes, bool bIsReadOnly, bool bIsLittleEndian)
+            : this(parameterid, parametergroupid, TargetAddress, TargetNoOfBytes, bIsReadOnly, bIsLittleEndian, null)
+        {
+        }
+
         public Parameter(ParameterId parameterid, ParameterGroupId parametergroupid, UInt32 TargetAddress, UInt32 TargetNoOfBytes, bool bIsReadOnly, IVerification ParameterVerifyImpl)
         {
             ParameterId = parameterid;
@@ -124,6 +139,21 @@ namespace SolsaTia
         public override string ToString() 
         {
             return FactoryResources.ResourceString(ParameterId.ToString());
+        }
+
+        /// <summary>
+        /// Generic forms that call the typed overload for T.
+        /// </summary>
+        public void GetRawValueAs<T>(out T Value)
+        {
+            object[] arguments = { null };
+            GetType().GetMethod("GetRawValueAs", new Type[] { typeof(T).MakeByRefType() }).Invoke(this, arguments);
+            Value = (T)arguments[0];
+        }
+
+        public void SetRawValueFrom<T>(T Value)
+        {
+            GetType().GetMethod("SetRawValueFrom", new Type[] { typeof(T) }).Invoke(this, new object[] { Value });
         }
 
         public void GetRawValueAs(out Boolean Value)

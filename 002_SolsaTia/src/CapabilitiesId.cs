@@ -19,5 +19,10 @@ namespace SolsaTia
         /// This is the developer mode that allows for additional capabilities for testing and development.
         /// </summary>
         CapabilitiesTest,
+
+        /// <summary>
+        /// Writes are not blocked by the firmware a template requires.
+        /// </summary>
+        NOUPGRADE,
     }
 }

@@ -4,35 +4,6 @@ namespace SolsaTia
 {
     #region Parameters
 
-    // Define Parameters (Core)
-    public enum ParameterId
-    {
-        /// <summary>
-        /// Zero is reserved as the invalid default.
-        /// </summary>
-        INVALID = 0
-    }
-
-
-
-
-    // Define Parameter Groups (Core)
-    public enum ParameterGroupId
-    {
-        None = 0
-    }
-
-
-
-
-    // Define Products (Core)
-    public enum ProductId
-    {
-        INVALID = 0
-    }
-
-
-
 	// Important Paramter Types (Core)
     public enum ParameterType { Default, Event, Endianess };
 

@@ -10,22 +10,22 @@ namespace SolsaTia
         /// <summary>
         /// Command to exit from language selection.
         /// </summary>
-        FEATURE_EXIT,
+        ApplicationExit,
 
         /// <summary>
         /// Retry our last command.
         /// </summary>
-        FEATURE_RETRY,
+        Retry,
 
         /// <summary>
         /// Do a firmware update to product.
         /// </summary>
-        FEATURE_UPDATE,
+        ActionUpdate,
 
         /// <summary>
         /// A cancel or back command.
         /// </summary>
-        FEATURE_CANCEL,
+        ActionBack,
 
         /// <summary>
         /// Command to display a menu.
@@ -50,12 +50,12 @@ namespace SolsaTia
         /// <summary>
         /// Product supports system configuration.
         /// </summary>
-        FEATURE_SYSTEM,
+        ActionSystem,
 
         /// <summary>
         /// Product supports an about page.
         /// </summary>
-        FEATURE_ABOUT,
+        ActionAbout,
 
         /// <summary>
         /// Product supports an options page.
@@ -75,11 +75,31 @@ namespace SolsaTia
         /// <summary>
         /// Product supports transfer operatrions.
         /// </summary>
-        FEATURE_TRANSFER,
+        ConfigExport,
 
         /// <summary>
         /// Product supports regional operations
         /// </summary>
-        FEATURE_REGIONAL,
+        Action_Regional,
+
+        /// <summary>
+        /// Start a new configuration.
+        /// </summary>
+        ConfigNew,
+
+        /// <summary>
+        /// Open or save a configuration file.
+        /// </summary>
+        ConfigLfc,
+
+        /// <summary>
+        /// Read a configuration from the products.
+        /// </summary>
+        ConfigImport,
+
+        /// <summary>
+        /// Finish the current task.
+        /// </summary>
+        ActionDone,
     }
 }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Misc;
 using System.Xml;
 using System.IO;
 

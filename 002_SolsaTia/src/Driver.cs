@@ -195,7 +195,7 @@ namespace SolsaTia
 			m_CANBufferPointer = Marshal.AllocHGlobal(m_CANBufferSize);
 			// The control struct starts right after the last frame record. With a record size of
 			// s, that is base + 2048 * s.
-			m_CANBufferControlPointer = (IntPtr)((int)m_CANBufferPointer + m_CANDataBuffer.Length * m_CANDataSize);
+			m_CANBufferControlPointer = IntPtr.Add(m_CANBufferPointer, m_CANDataBuffer.Length * m_CANDataSize);
 
 			m_CANBufferControl.WriteIndex = 0;
 			m_CANBufferControl.ReadIndex = 0;
@@ -438,7 +438,7 @@ namespace SolsaTia
 				while ((m_CANBufferControl.ReadIndex != m_CANBufferControl.WriteIndex) | (m_CANBufferControl.FullFlag == 1))
 				{
 					// Get Data Buffer
-					m_CANDataPointer = (IntPtr)((uint)m_CANBufferPointer + m_CANBufferControl.ReadIndex * m_CANDataSize);
+					m_CANDataPointer = IntPtr.Add(m_CANBufferPointer, m_CANBufferControl.ReadIndex * m_CANDataSize);
 					m_CANData = (TCANdoCAN)Marshal.PtrToStructure(m_CANDataPointer, m_CANDataType);
 
 					// Shift pointer
@@ -476,7 +476,7 @@ namespace SolsaTia
 				while ((message == null) && ((m_CANBufferControl.ReadIndex != m_CANBufferControl.WriteIndex) | (m_CANBufferControl.FullFlag == 1)))
 				{
 					// Get Data Buffer
-					m_CANDataPointer = (IntPtr)((uint)m_CANBufferPointer + m_CANBufferControl.ReadIndex * m_CANDataSize);
+					m_CANDataPointer = IntPtr.Add(m_CANBufferPointer, m_CANBufferControl.ReadIndex * m_CANDataSize);
 					m_CANData = (TCANdoCAN)Marshal.PtrToStructure(m_CANDataPointer, m_CANDataType);
 
 					// Keep only the PDU-format byte and the source-address byte. For example, ID
@@ -563,7 +563,7 @@ namespace SolsaTia
 				while ((result == null) && ((m_CANBufferControl.ReadIndex != m_CANBufferControl.WriteIndex) | (m_CANBufferControl.FullFlag == 1)))
 				{
 					// Get Data Buffer
-					m_CANDataPointer = (IntPtr)((uint)m_CANBufferPointer + m_CANBufferControl.ReadIndex * m_CANDataSize);
+					m_CANDataPointer = IntPtr.Add(m_CANBufferPointer, m_CANBufferControl.ReadIndex * m_CANDataSize);
 					m_CANData = (TCANdoCAN)Marshal.PtrToStructure(m_CANDataPointer, m_CANDataType);
 				
 					foreach (UInt16 v in PGNsToLookFor)
@@ -696,7 +696,7 @@ namespace SolsaTia
 					while ((result == null) && ((m_CANBufferControl.ReadIndex != m_CANBufferControl.WriteIndex) | (m_CANBufferControl.FullFlag == 1)))
 					{
 						// Get Data Buffer
-						m_CANDataPointer = (IntPtr)((uint)m_CANBufferPointer + m_CANBufferControl.ReadIndex * m_CANDataSize);
+						m_CANDataPointer = IntPtr.Add(m_CANBufferPointer, m_CANBufferControl.ReadIndex * m_CANDataSize);
 						m_CANData = (TCANdoCAN)Marshal.PtrToStructure(m_CANDataPointer, m_CANDataType);
 						
 						result = new MessageCAN();
@@ -1143,7 +1143,7 @@ namespace SolsaTia
 						while ((result == null) && ((m_CANBufferControl.ReadIndex != m_CANBufferControl.WriteIndex) | (m_CANBufferControl.FullFlag == 1)))
 						{
 							// Get Data Buffer
-							m_CANDataPointer = (IntPtr)((uint)m_CANBufferPointer + m_CANBufferControl.ReadIndex * m_CANDataSize);
+							m_CANDataPointer = IntPtr.Add(m_CANBufferPointer, m_CANBufferControl.ReadIndex * m_CANDataSize);
 							m_CANData = (TCANdoCAN)Marshal.PtrToStructure(m_CANDataPointer, m_CANDataType);
 						
 							result = new MessageCAN();
@@ -1274,9 +1274,9 @@ namespace SolsaTia
 				driver.CommandConfigurationMode(false);
 				driver.CommandPowerManagement(0xFF);
 				// This is a busy-wait with no sleep, and it holds no lock while polling
-				// product.IsConnected().
+				// product.IsConnected.
 				while (_beaconTimer.Elapsed < TimeoutSeconds) {
-					if (product.IsConnected()) {
+					if (product.IsConnected) {
 						lock (this) {
 							_beaconTimer.Stop();
 							_thread.Change (0, COMMAND_VERIFY);
@@ -1430,12 +1430,12 @@ namespace SolsaTia
 			foreach (Product product in FactoryProducts.Products)
 			{
 				Version productVer = new Version(product._versionmajor, product._versionminor);
-				if ((product.IsConfigured()) && (product.Id == ProductId.CPTI) && (productVer < new Version(3, 11)))
+				if ((product.IsConfigured) && (product.Id == ProductId.CPTI) && (productVer < new Version(3, 11)))
 				{
 					System.Windows.Forms.MessageBox.Show(string.Format("Please update the CPTI to firmware version 3.11 or use CANplus Suite 3.10 before continuing."), "Incompatiable Firmware", MessageBoxButtons.OK, MessageBoxIcon.Error);
 					return MessageStatus.EXCEPTION;
 				}
-				if ((product.IsConfigured()) && ((product.Id == ProductId.CPIO) || (product.Id == ProductId.CPTI)))
+				if ((product.IsConfigured) && ((product.Id == ProductId.CPIO) || (product.Id == ProductId.CPTI)))
 				{
 					// 255.255 marks that no template has been looked up yet. The value is static,
 					// so once it is set from the engine-template file it is shared by all products
@@ -1447,7 +1447,7 @@ namespace SolsaTia
 						FetchTemplateVersionNonView(product.Id, TemplateNumber);
 					}
 				}
-				if ((product.IsConfigured()) && ((product.Id == ProductId.CPIO) || (product.Id == ProductId.CPTI)))
+				if ((product.IsConfigured) && ((product.Id == ProductId.CPIO) || (product.Id == ProductId.CPTI)))
 				{
 						
 					if (productVer < TemplateRequiredVersion)

@@ -482,7 +482,7 @@ namespace SolsaTia
                     while ((cm == null) && ((m_CANBufferControl.ReadIndex != m_CANBufferControl.WriteIndex) || (m_CANBufferControl.FullFlag == 1)))
                     {
                         // Get Data from Read Index
-                        m_CANDataPointer = (IntPtr)((UInt32)m_CANBufferPointer + ((UInt32)m_CANBufferControl.ReadIndex * m_CANDataSize));
+                        m_CANDataPointer = IntPtr.Add(m_CANBufferPointer, m_CANBufferControl.ReadIndex * m_CANDataSize);
                         m_CANData = (TCANdoCAN)Marshal.PtrToStructure(m_CANDataPointer, m_CANDataType);
 
                         foreach (UInt16 PGNLookup in PGNsToLookFor)
@@ -541,7 +541,7 @@ namespace SolsaTia
                         while ((cm == null) && ((m_CANBufferControl.ReadIndex != m_CANBufferControl.WriteIndex) || (m_CANBufferControl.FullFlag == 1)))
                         {
                             // Get Data from Read Index
-                            m_CANDataPointer = (IntPtr)((UInt32)m_CANBufferPointer + ((UInt32)m_CANBufferControl.ReadIndex * m_CANDataSize));
+                            m_CANDataPointer = IntPtr.Add(m_CANBufferPointer, m_CANBufferControl.ReadIndex * m_CANDataSize);
                             m_CANData = (TCANdoCAN)Marshal.PtrToStructure(m_CANDataPointer, m_CANDataType);
 
                             cm = new MessageCAN();
@@ -659,7 +659,7 @@ namespace SolsaTia
                     while ((cm == null) && ((m_CANBufferControl.ReadIndex != m_CANBufferControl.WriteIndex) || (m_CANBufferControl.FullFlag == 1)))
                     {
                         // Get Data from Read Index
-                        m_CANDataPointer = (IntPtr)((UInt32)m_CANBufferPointer + ((UInt32)m_CANBufferControl.ReadIndex * m_CANDataSize));
+                        m_CANDataPointer = IntPtr.Add(m_CANBufferPointer, m_CANBufferControl.ReadIndex * m_CANDataSize);
                         m_CANData = (TCANdoCAN)Marshal.PtrToStructure(m_CANDataPointer, m_CANDataType);
 
                         cm = new MessageCAN();

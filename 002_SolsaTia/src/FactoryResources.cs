@@ -226,5 +226,80 @@ namespace SolsaTia
                 return (null);
             }
         }
+
+        #region Regional
+        /// <summary>
+        /// Markers kept with the user's Customizer files, in the resource layout of JALTARIA.xml:
+        /// a Resource per marker whose Data holds its version.
+        /// </summary>
+        private static String RegionalResourceFile()
+        {
+            return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "JALTARIA Industries LLC/CANplus Customizer/Resources.xml");
+        }
+
+        /// <summary>
+        /// Returns null when the marker or its file is missing or unreadable.
+        /// </summary>
+        private static XmlNode RegionalResource(XmlDocument document, String id)
+        {
+            try
+            {
+                document.Load(RegionalResourceFile());
+                return document.SelectSingleNode("/JALTARIA/Resources/Resource[@Id='" + id + "']");
+            }
+            catch (Exception)
+            {
+                return (null);
+            }
+        }
+
+        public static bool RegionalResourceExists(String id)
+        {
+            return RegionalResource(new XmlDocument(), id) != null;
+        }
+
+        public static bool RegionalVersionCheck(String id, String version)
+        {
+            XmlNode resource = RegionalResource(new XmlDocument(), id);
+            return resource != null && resource.Attributes["Data"] != null && resource.Attributes["Data"].Value == version;
+        }
+
+        /// <summary>
+        /// Adds the marker, with no version yet, creating the file when needed.
+        /// </summary>
+        public static void CreateRegionalResource(String id)
+        {
+            XmlDocument document = new XmlDocument();
+            if (RegionalResource(document, id) != null)
+            {
+                return;
+            }
+
+            if (document.SelectSingleNode("/JALTARIA/Resources") == null)
+            {
+                document.LoadXml("<JALTARIA><Resources></Resources></JALTARIA>");
+            }
+
+            XmlElement resource = document.CreateElement("Resource");
+            resource.SetAttribute("Id", id);
+            resource.SetAttribute("Data", "");
+            document.SelectSingleNode("/JALTARIA/Resources").AppendChild(resource);
+            Directory.CreateDirectory(Path.GetDirectoryName(RegionalResourceFile()));
+            document.Save(RegionalResourceFile());
+        }
+
+        public static void RegionalChangeVersion(String id, String version)
+        {
+            XmlDocument document = new XmlDocument();
+            XmlNode resource = RegionalResource(document, id);
+            if (resource == null)
+            {
+                return;
+            }
+
+            ((XmlElement)resource).SetAttribute("Data", version);
+            document.Save(RegionalResourceFile());
+        }
+        #endregion
     }
 }

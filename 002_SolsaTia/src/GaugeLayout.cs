@@ -82,7 +82,7 @@ namespace SolsaTia
         /// <summary>
         /// Constructor requires the group id, product id, parameter to be represented by the gauge, increment, minimum and maximum values and the label resource id
         /// </summary>
-        public GaugeLayout(ParameterGroupId groupid, ProductId productid, ParameterId parameterid, decimal increment, decimal minimum, decimal maximum, string resourceid)
+        public GaugeLayout(ParameterGroupId groupid, ProductId productid, ParameterId parameterid, decimal increment, decimal minimum, decimal maximum, string resourceid = "")
             : base(groupid, productid)
         {
             _parameter = FactoryProducts.GetParameterById(productid, parameterid);

@@ -35,7 +35,7 @@ namespace SolsaTia
         public MessageDB()
         {
             // A new message stays Unknown until its status is set.
-            Status = MessageStatus.Unknown;
+            Status = MessageStatus.UNKNOWN;
             Data[0] = 0xFF;
             Data[1] = 0xFF;
             Data[2] = 0xFF;

@@ -1,4 +1,3 @@
-using SolsaTia.Framework.Interfaces;
 
 namespace SolsaTia
 {

@@ -1,4 +1,3 @@
-using CanPlusProductBase;
 
 namespace SolsaTia
 {

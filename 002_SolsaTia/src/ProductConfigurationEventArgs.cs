@@ -35,17 +35,17 @@ namespace SolsaTia
         public enum ConfigurationStatus
         {
             CONFIG_STARTED = 0,
-            CONFIG_READBEGIN,
-            CONFIG_READTIMEOUT,
-            CONFIG_READEXCEPTION,
-            CONFIG_READOKAY,
-            CONFIG_WRITEBEGIN,
-            CONFIG_WRITETIMEOUT,
-            CONFIG_WRITEEXCEPTION,
-            CONFIG_WRITEOKAY,
+            ReadParameter,
+            ReadParameterTimeout,
+            ReadFailed,
+            ReadParameterSuccess,
+            WriteParameter,
+            WriteParameterTimeout,
+            WriteFailed,
+            WriteParameterSuccess,
             CONFIG_COMPLETEDWITHWARNINGS,
             CONFIG_COMPLETEDWITHEXCEPTIONS,
-            CONFIG_COMPLETEDOKAY
+            Completed
         }
     }
 }

@@ -164,7 +164,7 @@ namespace SolsaTia
 
             Product p = FactoryProducts.GetProductById(productid);
 
-            if (p.IsConnected())
+            if (p.IsConnected)
             {
                 switch (productid)
                 {

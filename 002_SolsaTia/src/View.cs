@@ -20,6 +20,11 @@ namespace SolsaTia
             _enabled = true;
         }
 
+        public View(ParameterGroupId groupid, ProductId productid, ParameterId[] parameterids)
+            : this(groupid, productid)
+        {
+        }
+
         //Framework Functions
         public abstract Control Create();
         public abstract void Destroy();

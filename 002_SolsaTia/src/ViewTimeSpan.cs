@@ -491,7 +491,7 @@ namespace SolsaTia
             param.SetRawValueFrom<uint>(calcSeconds);
 
 
-            Verification.VerifyAllParameters(false);
+            Verification.VerifyAllParameters();
             Verification.RefreshAllViews(this);
 
             TimeSpan New = System.TimeSpan.FromSeconds(calcSeconds);

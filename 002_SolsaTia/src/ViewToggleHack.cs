@@ -14,7 +14,7 @@ namespace SolsaTia
 		/// Edits a single bit of a byte parameter and leaves the other bits as they are: option 1
 		/// sets the bit and option 2 clears it.
 		/// </summary>
-		GroupBox	_group;
+		protected GroupBox	_group;
 		RadioButton _option1;
 		RadioButton _option2;
 		string		_resourceoption1;
@@ -25,7 +25,7 @@ namespace SolsaTia
 		/// then nothing would be set or tested.
 		/// </summary>
 		byte		_bit;
-		ParameterId	_parameterid;
+		protected ParameterId	_parameterid;
 		Label		_help;
         bool m_bDisposed = false;      // Flag: has the object been disposed of?
         string _tabParent;

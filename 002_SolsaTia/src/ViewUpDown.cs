@@ -90,7 +90,7 @@ namespace SolsaTia
 
             // The range is set to the full unsigned span of the parameter's byte width. Any width
             // other than 1 or 2 bytes falls back to the 32-bit range.
-            int NumberOfBytesResult = FactoryProducts.GetParameterById(ProductId, _parameterid).TargetNoOfBytes;
+            int NumberOfBytesResult = (int)FactoryProducts.GetParameterById(ProductId, _parameterid).TargetNoOfBytes;
             switch (NumberOfBytesResult)
             {
                 case 1:

@@ -106,7 +106,7 @@ namespace SolsaTia
                 // Only configured products are listed. Level 0 nodes carry a ProductId tag and
                 // level 1 nodes carry a ParameterGroupId tag, and NodeClick depends on those tag
                 // types.
-                if (p.IsConfigured() == true)
+                if (p.IsConfigured == true)
                 {
                     _node = _tree.Nodes.Add(FactoryResources.ResourceString(p.Id.ToString()));
                     _node.NodeFont = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point);

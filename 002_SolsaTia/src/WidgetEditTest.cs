@@ -96,7 +96,7 @@ namespace SolsaTia
             {
                 // Products flagged to ignore views are left out of this tree, unlike in
                 // WidgetEdit.
-                if (p.IsConfigured() == true && p.IgnoreViews() == false)
+                if (p.IsConfigured == true && p.IgnoreViews == false)
                 {
                     _node = _tree.Nodes.Add(FactoryResources.ResourceString(p.Id.ToString()));
                     _node.NodeFont = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point);

@@ -70,7 +70,7 @@ namespace SolsaTia
             this.ListEntries.Size = new System.Drawing.Size(662, 350);
             this.ListEntries.TabIndex = 0;
             this.ListEntries.UseCompatibleStateImageBehavior = false;
-            this.ListEntries.View = View.Details;
+            this.ListEntries.View = System.Windows.Forms.View.Details;
             this.columnHeader1.Text = "Data";
             this.columnHeader1.Width = 590;
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);

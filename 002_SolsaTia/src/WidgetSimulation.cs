@@ -539,7 +539,7 @@ namespace SolsaTia
 		{
 			_listmessages = new ListView();
 			_listmessages.Dock = DockStyle.Fill;
-			_listmessages.View = View.Details;
+			_listmessages.View = System.Windows.Forms.View.Details;
 			_listmessages.FullRowSelect = true;
 			_listmessages.MultiSelect = false;
 			_listmessages.GridLines = true;

@@ -98,7 +98,7 @@ namespace SolsaTia
             PanelProducts.Controls.Clear();
             foreach (Product p in FactoryProducts.Products)
             {
-                if (p.IsConnected())
+                if (p.IsConnected)
                 {
                     foreach (KeyValuePair<string, ComponentProduct> product in _products)
                     {
@@ -111,7 +111,7 @@ namespace SolsaTia
             }
             foreach (Product p in FactoryProducts.Products)
             {
-                if (!p.IsConnected())
+                if (!p.IsConnected)
                 {
                     foreach (KeyValuePair<string, ComponentProduct> product in _products)
                     {

@@ -118,9 +118,9 @@ namespace CANplusConfiguration
                 {
                     if (regional_product_found)
                     {
-                    Parameter spm = FactoryProducts.GetParameterById(ProductId.FF, ParameterId.DistanceSettings);
+                    Parameter spm = FactoryProducts.GetParameterById(ProductId.REGION, ParameterId.SYSTEM_REGIONAL_DISTANCE1);
                     byte spm_byte = new byte();
-                    spm.GetRawValueAs(ref spm_byte);
+                    spm.GetRawValueAs(out spm_byte);
                     string[] spm_String = { "OPTION_DISTANCE_METERS", "OPTION_DISTANCE_FEET" };
                     // Maps the raw distance byte to a resource key by subtracting 7, clamping
                     // anything below 7 to index 0: raw 7 gives meters, raw 8 gives feet. A raw
@@ -128,34 +128,34 @@ namespace CANplusConfiguration
                     // IndexOutOfRangeException.
                     string result0 = FactoryResources.ResourceString(spm_String[spm_byte - 7 < 0 ? 0 : spm_byte - 7]);
 
-                    Parameter spm1 = FactoryProducts.GetParameterById(ProductId.FF, ParameterId.PressureSettings);
+                    Parameter spm1 = FactoryProducts.GetParameterById(ProductId.REGION, ParameterId.SYSTEM_REGIONAL_PRESSURE1);
                     byte spm1_byte = new byte();
-                    spm1.GetRawValueAs(ref spm1_byte);
+                    spm1.GetRawValueAs(out spm1_byte);
                     string[] spm1_String = { "OPTION_PRESSURE_KPA", "OPTION_PRESSURE_PSI", "OPTION_PRESSURE_BAR" };
                     // Unlike distance, volume and temperature, the pressure byte is used directly
                     // as the index, so only raw 0, 1 and 2 are valid.
                     string result1 = FactoryResources.ResourceString(spm1_String[spm1_byte]);
 
-                    Parameter spm2 = FactoryProducts.GetParameterById(ProductId.FF, ParameterId.VolumeSettings);
+                    Parameter spm2 = FactoryProducts.GetParameterById(ProductId.REGION, ParameterId.SYSTEM_REGIONAL_VOLUME1);
                     byte spm2_byte = new byte();
-                    spm2.GetRawValueAs(ref spm2_byte);
+                    spm2.GetRawValueAs(out spm2_byte);
                     string[] spm2_String = { "OPTION_VOLUME_GALLONS", "OPTION_VOLUME_GALLONS", "OPTION_VOLUME_IMPERIALGALLONS", "OPTION_VOLUME_LITERS" };
                     // Volume codes start at 16: raw 16 and 17 both give US gallons, 18 gives
                     // imperial gallons, and 19 gives liters. Values under 16 clamp to index 0;
                     // values above 19 fall outside the array.
                     string result2 = FactoryResources.ResourceString(spm2_String[spm2_byte - 16 < 0 ? 0 : spm2_byte - 16]);
 
-                    Parameter spm3 = FactoryProducts.GetParameterById(ProductId.FF, ParameterId.TemperatureSettings);
+                    Parameter spm3 = FactoryProducts.GetParameterById(ProductId.REGION, ParameterId.SYSTEM_REGIONAL_TEMPERATURE1);
                     byte spm3_byte = new byte();
-                    spm3.GetRawValueAs(ref spm3_byte);
+                    spm3.GetRawValueAs(out spm3_byte);
                     string[] spm3_String = { "OPTION_TEMPERATURE_CELSIUS", "OPTION_TEMPERATURE_FARENHEIT" };
                     // Temperature codes start at 9: raw 9 gives Celsius and raw 10 gives
                     // Fahrenheit. Values under 9 clamp to index 0.
                     string result3 = FactoryResources.ResourceString(spm3_String[spm3_byte - 9 < 0 ? 0 : spm3_byte - 9]);
 
-                    Parameter spm4 = FactoryProducts.GetParameterById(ProductId.FF, ParameterId.LanguageSettings);
+                    Parameter spm4 = FactoryProducts.GetParameterById(ProductId.REGION, ParameterId.SYSTEM_REGIONAL_LANGUAGE1);
                     byte spm4_byte = new byte();
-                    spm4.GetRawValueAs(ref spm4_byte);
+                    spm4.GetRawValueAs(out spm4_byte);
                     string[] spm4_String = { "OPTION_LANGUAGE_ENGLISH", "OPTION_LANGUAGE_ITALIAN", "OPTION_LANGUAGE_DUTCH", "OPTION_LANGUAGE_DANISH" };
                     // The language byte is also used directly as the index; only raw 0 to 3 map to
                     // a language.
@@ -2063,10 +2063,10 @@ namespace CANplusConfiguration
                     }
 
                     // The extension is compared case-insensitively, since ToLower is applied
-                    // first: ".lfc" and ".LFC" are written with SaveCsv, and any other extension
+                    // first: ".lfc" and ".LFC" are written with SaveCSV, and any other extension
                     // uses Save.
                     if (string.Equals(Path.GetExtension(fileSave.FileName)?.ToLower(), ".lfc", StringComparison.Ordinal))
-                        _configuration.SaveCsv(fileSave.FileName);
+                        _configuration.SaveCSV(fileSave.FileName);
                     else _configuration.Save(fileSave.FileName);
 
                     /********** Verification Section Begin ***********/
@@ -2096,7 +2096,7 @@ namespace CANplusConfiguration
                     }
 
                     if (string.Equals(Path.GetExtension(fileSave.FileName)?.ToLower(), ".lfc", StringComparison.Ordinal))
-                        _configuration.SaveCsv(fileSave.FileName);
+                        _configuration.SaveCSV(fileSave.FileName);
                     else _configuration.Save(fileSave.FileName);
 
                     /********** Verification Section Begin ***********/
@@ -2279,8 +2279,8 @@ namespace CANplusConfiguration
             _configuration = new Configuration();
 
             _widgetproducts = new WidgetProducts();
-            _widgetproducts.ProductAdd(ProductId.CP640.ToString(), "CP640", FactoryResources.ResourceImage("PRODUCT_CP640"), FactoryResources.ResourceImage("PRODUCT_DISPLAY_DISABLED"));
-            _widgetproducts.ProductAdd(ProductId.CP800.ToString(), "CP800", FactoryResources.ResourceImage("PRODUCT_CP800"), FactoryResources.ResourceImage("PRODUCT_DISPLAY_DISABLED"));
+            _widgetproducts.ProductAdd(ProductId.CP640C.ToString(), "CP640", FactoryResources.ResourceImage("PRODUCT_CP640"), FactoryResources.ResourceImage("PRODUCT_DISPLAY_DISABLED"));
+            _widgetproducts.ProductAdd(ProductId.CP800C.ToString(), "CP800", FactoryResources.ResourceImage("PRODUCT_CP800"), FactoryResources.ResourceImage("PRODUCT_DISPLAY_DISABLED"));
             // CP900 reuses the CP800 image, and LC40 and LC45 reuse the CP1000 images.
             _widgetproducts.ProductAdd(ProductId.CP900.ToString(), "CP900", FactoryResources.ResourceImage("PRODUCT_CP800"), FactoryResources.ResourceImage("PRODUCT_DISPLAY_DISABLED"));
             _widgetproducts.ProductAdd(ProductId.CP1000.ToString(), "CP1000", FactoryResources.ResourceImage("PRODUCT_CP1000"), FactoryResources.ResourceImage("PRODUCT_CP1000_DISABLED"));
