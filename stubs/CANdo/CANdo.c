@@ -11,7 +11,8 @@
  *   CANDO_VERSION        firmware "major.minor" in the heartbeat (default 99.99)
  *   CANDO_FIRMWARE_FILE  where a flashed image is written (default /tmp/cando_firmware.bin)
  *   CANDO_LOG            if set, one line per frame the tool transmits is appended
- *   CANDO_MEMORY         if set, initial content of the 64 KiB BDT memory (first open only)
+ *   CANDO_MEMORY         if set, initial content of the BDT memory (first open only):
+ *                        4 bytes per address, address 0 first
  *
  * The panel answers only what it is asked and never sees its own frames; the
  * tool's frames are not looped back. Its memories last for the process.
@@ -36,7 +37,7 @@
 
 #define RING_LEN   2048      /* frames in the caller's receive ring */
 #define QUEUE_LEN  4096      /* frames waiting in the adapter */
-#define MEM_SIZE   65536     /* BDT address space */
+#define MEM_SIZE   65536     /* BDT addresses, each holding up to 4 bytes */
 #define BEAT_MS    1000      /* heartbeat period */
 
 /* Layouts as the callers marshal them: Sequential, Pack = 4. */
@@ -109,7 +110,7 @@ static char log_path[4096];
 /* panel */
 static unsigned product = 32, address = 0x28, ver_major = 99, ver_minor = 99;
 static char fw_path[4096] = "/tmp/cando_firmware.bin";
-static uint8_t mem[MEM_SIZE];
+static uint8_t mem[MEM_SIZE][4];
 static uint8_t ev_mem[256][256][4];
 static int mem_loaded, beat_sent;
 static uint32_t last_beat;
@@ -188,8 +189,8 @@ static void read_config(void)
 		FILE *f = fopen(s, "rb");
 
 		if (f) {
-			if (fread(mem, 1, MEM_SIZE, f) == 0)
-				memset(mem, 0, MEM_SIZE);
+			if (fread(mem, 1, sizeof mem, f) == 0)
+				memset(mem, 0, sizeof mem);
 			fclose(f);
 		}
 	}
@@ -209,7 +210,11 @@ static void panel_beat(void)
 	beat_sent = 1;
 }
 
-/* Panel: BDT read (cmd n) or write (cmd 10 + n), address Data[3] << 8 | Data[1]. */
+/*
+ * Panel: BDT read (cmd n) or write (cmd 10 + n), address Data[3] << 8 | Data[1].
+ * An address names one setting of up to 4 bytes, not a byte: the CP640C table
+ * puts 4-byte settings at consecutive addresses.
+ */
 static void panel_bdt(uint8_t src, const uint8_t *d)
 {
 	uint8_t r[8] = { 0 };
@@ -222,7 +227,7 @@ static void panel_bdt(uint8_t src, const uint8_t *d)
 	} else if (d[0] >= 11 && d[0] <= 14) {
 		n = d[0] - 10;
 		for (i = 0; i < n; i++)
-			mem[(addr + i) % MEM_SIZE] = d[4 + i];
+			mem[addr][i] = d[4 + i];
 		r[0] = 20 + n;
 	} else {
 		return;
@@ -231,7 +236,7 @@ static void panel_bdt(uint8_t src, const uint8_t *d)
 	r[2] = d[2];
 	r[3] = d[3];
 	for (i = 0; i < n; i++)
-		r[4 + i] = mem[(addr + i) % MEM_SIZE];
+		r[4 + i] = mem[addr][i];
 	queue_push(0x18D70000 | src << 8 | address, r);
 }
 
