@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Xml;
 
 namespace SolsaTia
 {
@@ -73,11 +74,38 @@ namespace SolsaTia
         }
 
         /// <summary>
-        /// The firmware version the selected engine template requires, shared by all products.
+        /// The firmware version that the product's selected engine template requires, from
+        /// EngineTemplates.lfe (FWMajorRQ.FWMinorRQ of the EngineTemplate[Id] entry whose
+        /// TemplateValue is the ENGINE_TEMPLATE value). 0.0 when the product has no engine template
+        /// or the file does not list it.
         /// </summary>
         public Version TemplateRequiredVersion
         {
-            get { return Driver.TemplateRequiredVersion; }
+            get
+            {
+                Parameter parameter = GetParameterById(ParameterId.ENGINE_TEMPLATE);
+                if (parameter == null)
+                {
+                    return new Version(0, 0);
+                }
+
+                byte template;
+                parameter.GetRawValueAs(out template);
+                try
+                {
+                    XmlDocument document = new XmlDocument();
+                    document.Load(FactorySettings.PathResources() + "/EngineTemplates.lfe");
+                    XmlNode node = document.SelectSingleNode("/EngineXML/EngineTemplate" + Id + "[@TemplateValue='" + template + "']");
+                    if (node != null)
+                    {
+                        return new Version(byte.Parse(node.Attributes["FWMajorRQ"].Value), byte.Parse(node.Attributes["FWMinorRQ"].Value));
+                    }
+                }
+                catch (Exception)
+                {
+                }
+                return new Version(0, 0);
+            }
         }
 
         public Parameter[] ProductParameters

@@ -2004,7 +2004,12 @@ namespace CANplusConfiguration
                     lfc_REGION.Load(configFileRegional);
                 }
 
-                _configuration.Load(fileOpen.FileName);
+                // A file that does not parse is not loaded; the editor would have nothing to show.
+                if (!_configuration.Load(fileOpen.FileName))
+                {
+                    MessageBox.Show("The file could not be read.", "Open");
+                    return;
+                }
 
                 // Every product imports from the opened file, not only configured ones, so the
                 // file itself decides which products become configured.

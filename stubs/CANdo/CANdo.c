@@ -108,8 +108,8 @@ static int queue_head, queue_count;
 static char log_path[4096];
 
 /* panel */
-static unsigned product = 32, address = 0x28, ver_major = 99, ver_minor = 99;
-static char fw_path[4096] = "/tmp/cando_firmware.bin";
+static unsigned product, address, ver_major, ver_minor;
+static char fw_path[4096];
 static uint8_t mem[MEM_SIZE][4];
 static uint8_t ev_mem[256][256][4];
 static int mem_loaded, beat_sent;
@@ -126,9 +126,12 @@ static uint32_t now_ms(void)
 	return (uint32_t)(ts.tv_sec * 1000 + ts.tv_nsec / 1000000);
 }
 
+/* Each open gets a new handle, so a struct from an earlier open no longer works. */
+static uintptr_t handle;
+
 static int valid(const TCANdoUSB *usb)
 {
-	return usb && is_open && usb->Handle == (void *)&is_open;
+	return usb && is_open && usb->Handle == (void *)handle;
 }
 
 static void queue_push(uint32_t id, const uint8_t *data)
@@ -175,6 +178,11 @@ static void read_config(void)
 {
 	const char *s;
 
+	/* An unset variable means its default, whatever an earlier open read. */
+	product = 32;
+	address = 0x28;
+	ver_major = ver_minor = 99;
+	snprintf(fw_path, sizeof fw_path, "%s", "/tmp/cando_firmware.bin");
 	if ((s = getenv("CANDO_PRODUCT")) && *s)
 		product = strtoul(s, NULL, 0) & 0xFFFF;
 	if ((s = getenv("CANDO_ADDRESS")) && *s)
@@ -345,7 +353,7 @@ int CANdoOpen(TCANdoUSB *usb)
 	usb->OpenFlag = 1;
 	snprintf(usb->Description, sizeof usb->Description, "CANdo stand-in, panel 0x%02X", address);
 	snprintf(usb->SerialNo, sizeof usb->SerialNo, "1234");
-	usb->Handle = (void *)&is_open;
+	usb->Handle = (void *)++handle;
 	pthread_mutex_unlock(&lock);
 	return CANDO_SUCCESS;
 }
