@@ -143,6 +143,8 @@ namespace SolsaTia
                 Configure(true);
             }
 
+            file = Loaded(file);
+            defaults = Loaded(defaults);
             foreach (Parameter parameter in _parameters)
             {
                 if (!ImportSetting(parameter, file, defaults))
@@ -168,6 +170,8 @@ namespace SolsaTia
         /// </summary>
         public void RegionalImportFile(Configuration file, Configuration regional)
         {
+            file = Loaded(file);
+            regional = Loaded(regional);
             foreach (Parameter parameter in _parameters)
             {
                 if (IsRegional(parameter) && ImportSetting(parameter, file, regional))
@@ -206,13 +210,21 @@ namespace SolsaTia
         }
 
         /// <summary>
-        /// A configuration that was never loaded holds no products and answers nothing; an empty
-        /// value (a width the CSV format cannot carry) counts as absent.
+        /// A configuration that was never loaded holds no products and answers nothing, so it
+        /// counts as none (null).
+        /// </summary>
+        private static Configuration Loaded(Configuration file)
+        {
+            return file != null && file.Products().Length > 0 ? file : null;
+        }
+
+        /// <summary>
+        /// An empty value (a width the CSV format cannot carry) counts as absent.
         /// </summary>
         private bool ReadSetting(Configuration file, Parameter parameter, out byte[] value)
         {
             value = null;
-            return file != null && file.Products().Length > 0 &&
+            return file != null &&
                 file.SettingRead(Id.ToString(), parameter.ParameterId.ToString(), out value) && value.Length > 0;
         }
 
