@@ -162,13 +162,20 @@ namespace Tests
         /// caption is the parameter's name.</summary>
         public T EditorControl<T>(ProductId product, ParameterGroupId group, ParameterId parameter) where T : Control
         {
+            return EditorControls<T>(product, group, parameter.ToString()).First();
+        }
+
+        /// <summary>Opens a group in the editor's tree and returns the controls of the view with
+        /// the given caption.</summary>
+        public T[] EditorControls<T>(ProductId product, ParameterGroupId group, string caption) where T : Control
+        {
             var tree = (TreeView)Field(Editor, "_tree");
             TreeNode node = tree.Nodes.Cast<TreeNode>().Single(n => n.Tag.Equals(product))
                 .Nodes.Cast<TreeNode>().Single(n => n.Tag.Equals(group));
             Invoke(Editor, "NodeClick", tree, new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 1, 0, 0));
             Pump(100);
-            GroupBox box = Descendants(Editor.Control).OfType<GroupBox>().First(g => g.Text == parameter.ToString());
-            return Descendants(box).OfType<T>().First();
+            GroupBox box = Descendants(Editor.Control).OfType<GroupBox>().First(g => g.Text == caption);
+            return Descendants(box).OfType<T>().ToArray();
         }
 
         static IEnumerable<Control> Descendants(Control control)

@@ -43,14 +43,16 @@ namespace Tests
             }
         }
 
-        /// <summary>A CP640C configuration file with the given idle speed.</summary>
-        static string SavedConfiguration(string name, ushort idle)
+        /// <summary>A configuration file of one product, CP640C with the given idle speed and
+        /// PIN 1-2-3-4 unless another product is given.</summary>
+        static string SavedConfiguration(string name, ushort idle, ProductId product = ProductId.CP640C)
         {
             FactoryProducts.Setup();
             FactoryProducts.GetParameterById(ProductId.CP640C, ParameterId.THROTTLE_REQUEST_IDLE_SPEED).SetRawValueFrom(idle);
+            FactoryProducts.GetParameterById(ProductId.CP640C, ParameterId.SYSTEM_PIN_KEY).SetRawValueFrom(0x1234);
             var file = new Configuration();
             file.Create();
-            FactoryProducts.GetProductById(ProductId.CP640C).ConfigExportFile(file);
+            FactoryProducts.GetProductById(product).ConfigExportFile(file);
             string path = Temp(name);
             file.SaveCSV(path);
             return path;
@@ -116,6 +118,8 @@ namespace Tests
                 customizer.Click("Open");
                 Assert.Equal(650, IdleSpeed);
                 Assert.Equal("opened - CANplus Customizer", customizer.Form.Text);
+                var pin = customizer.EditorControls<NumericUpDown>(ProductId.CP640C, ParameterGroupId.GROUP_SYSTEM, "OPTION_PIN_ENTRY");
+                Assert.Equal(new decimal[] { 1, 2, 3, 4 }, pin.Select(digit => digit.Value));
 
                 var speed = customizer.EditorControl<NumericUpDown>(ProductId.CP640C, ParameterGroupId.GROUP_THROTTLING, ParameterId.THROTTLE_REQUEST_IDLE_SPEED);
                 speed.Value = 800;
@@ -139,6 +143,7 @@ namespace Tests
 
             // CSV: product, event flag, address, event number, event parameter, value.
             Assert.Contains("CP640C,0,0024,0000,0000,00000320", File.ReadAllLines(csv));
+            Assert.Contains("CP640C,0,07EB,0000,0000,00001234", File.ReadAllLines(csv));
             var document = new XmlDocument();
             document.Load(xml);
             Assert.Equal("0320", document.SelectSingleNode("//Product[@Id='CP640C']/Parameter[@Id='THROTTLE_REQUEST_IDLE_SPEED']/@HexValue").Value);
@@ -166,9 +171,12 @@ namespace Tests
         }
 
         [Fact]
-        public void ReadTakesThePanelsValues()
+        public void ReadTakesThePanelsValuesAndAnOpenedFileReplacesThem()
         {
             PanelIdleSpeed(750);
+            string opened = SavedConfiguration("cp800c.lfc", 650, ProductId.CP800C);
+            string saved = Temp("resaved.lfc");
+            File.Delete(saved);
             Customizer.Install(regionalConfigured: true);
             using (var customizer = new Customizer())
             {
@@ -177,7 +185,17 @@ namespace Tests
                 Assert.Contains(customizer.Editor.Control, customizer.Shown);
                 Assert.Equal(new[] { "CP640C" }, customizer.EditedProducts);
                 Assert.Equal(750, IdleSpeed);
+
+                customizer.Click("Finished");
+                customizer.Answers.Enqueue(opened);
+                customizer.Click("Open");
+                Assert.Equal(new[] { "CP800C" }, customizer.EditedProducts);
+                Assert.False(FactoryProducts.GetProductById(ProductId.CP640C).IsConfigured);
+                customizer.Answers.Enqueue(saved);
+                customizer.Click("Save");
             }
+            Assert.DoesNotContain(File.ReadAllLines(saved), line => line.StartsWith("CP640C"));
+            Assert.Contains(File.ReadAllLines(saved), line => line.StartsWith("CP800C"));
         }
 
         [Fact]

@@ -133,15 +133,12 @@ namespace SolsaTia
 
         #region Files
         /// <summary>
-        /// A product the file holds becomes configured. Each parameter takes its value from the
-        /// file, else from the defaults, else it is cleared.
+        /// The product is configured exactly when the file holds it. Each parameter takes its
+        /// value from the file, else from the defaults, else it is cleared.
         /// </summary>
         public void ConfigImportFile(Configuration file, Configuration defaults)
         {
-            if (Array.IndexOf(file.Products(), Id.ToString()) >= 0)
-            {
-                Configure(true);
-            }
+            Configure(Array.IndexOf(file.Products(), Id.ToString()) >= 0);
 
             file = Loaded(file);
             defaults = Loaded(defaults);

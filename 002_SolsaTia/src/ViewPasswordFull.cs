@@ -248,12 +248,12 @@ namespace SolsaTia
 
             int iRawValue = 0;
             FactoryProducts.GetParameterById(ProductId, (ParameterId)_parPin).GetRawValueAs(out iRawValue);
-            // Each spinner takes one byte of the raw value, from bits 24, 16, 8 and 0.
-            // NumericUpDown throws if a byte falls outside its 0..9 range.
-            _updown1.Value = (decimal)((iRawValue >> 24) & 0xFF);
-            _updown2.Value = (decimal)((iRawValue >> 16) & 0xFF);
-            _updown3.Value = (decimal)((iRawValue >> 8) & 0xFF);
-            _updown4.Value = (decimal)((iRawValue >> 0) & 0xFF);
+            // Each spinner takes one nibble of the raw value, from bits 12, 8, 4 and 0, as the
+            // ValueChanged handlers pack them.
+            _updown1.Value = (decimal)((iRawValue >> 12) & 0x0F);
+            _updown2.Value = (decimal)((iRawValue >> 8) & 0x0F);
+            _updown3.Value = (decimal)((iRawValue >> 4) & 0x0F);
+            _updown4.Value = (decimal)((iRawValue >> 0) & 0x0F);
 
             // Handlers are re-attached only after all four values are loaded.
             _updown1.LostFocus += LostFocus;
