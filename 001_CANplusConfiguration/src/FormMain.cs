@@ -947,6 +947,7 @@ namespace CANplusConfiguration
 			switch (e.Feature)
 			{
 				case ComponentFeature.ConfigImport:
+				case ComponentFeature.ConfigExportFromEdit:
 					FeatureConfigExport();
 					break;
 				case ComponentFeature.MenuMain:
@@ -1062,15 +1063,15 @@ namespace CANplusConfiguration
 				{
 					thelist.Add(new FeatureViewItem { ParentID = pr[key1], ID = i, Text = Verification.Modified[key1].ToList()[section - 1].Key });
 					// se and pa are keyed by name across all products. A section or parameter name
-					// appearing under two products makes Add throw ArgumentException.
-					se.Add(Verification.Modified[key1].ToList()[section - 1].Key, i);
+					// appearing again later replaces the earlier entry, which is no longer needed.
+					se[Verification.Modified[key1].ToList()[section - 1].Key] = i;
 					i += 1;
 					key2 = Verification.Modified[key1].ToList()[section - 1].Key;
 
 					for (int parameter = 1; parameter <= Verification.Modified[key1][key2].Count; parameter++)
 					{
 						thelist.Add(new FeatureViewItem { ParentID = se[key2], ID = i, Text = Verification.Modified[key1][key2].ToList()[parameter - 1].Key });
-						pa.Add(Verification.Modified[key1][key2].ToList()[parameter - 1].Key, i);
+						pa[Verification.Modified[key1][key2].ToList()[parameter - 1].Key] = i;
 						i += 1;
 						key3 = Verification.Modified[key1][key2].ToList()[parameter - 1].Key;
 						for (int change = 1; change <= Verification.Modified[key1][key2][key3].Count; change++)
@@ -1143,14 +1144,14 @@ namespace CANplusConfiguration
 				for (int section = 1; section <= Verification.Modified[key1].Count; section++)
 				{
 					thelist.Add(new FeatureViewItem { ParentID = pr[key1], ID = i, Text = Verification.Modified[key1].ToList()[section - 1].Key });
-					se.Add(Verification.Modified[key1].ToList()[section - 1].Key, i);
+					se[Verification.Modified[key1].ToList()[section - 1].Key] = i;
 					i += 1;
 					key2 = Verification.Modified[key1].ToList()[section - 1].Key;
 
 					for (int parameter = 1; parameter <= Verification.Modified[key1][key2].Count; parameter++)
 					{
 						thelist.Add(new FeatureViewItem { ParentID = se[key2], ID = i, Text = Verification.Modified[key1][key2].ToList()[parameter - 1].Key });
-						pa.Add(Verification.Modified[key1][key2].ToList()[parameter - 1].Key, i);
+						pa[Verification.Modified[key1][key2].ToList()[parameter - 1].Key] = i;
 						i += 1;
 						key3 = Verification.Modified[key1][key2].ToList()[parameter - 1].Key;
 						for (int change = 1; change <= Verification.Modified[key1][key2][key3].Count; change++)
