@@ -1,4 +1,5 @@
 using System;
+using System.Threading;
 
 namespace SolsaTia
 {
@@ -22,14 +23,15 @@ namespace SolsaTia
         }
 
         /// <summary>
-        /// Spins on the CPU with no sleep until the status leaves PENDING. It returns at once if
+        /// Sleeps briefly between checks until the status leaves PENDING. It returns at once if
         /// the message was never made pending.
         /// </summary>
         public MessageStatus Wait()
         {
             while (_status == MessageStatus.PENDING)
             {
-                
+                Thread.Sleep(1);
+                Thread.MemoryBarrier();
             }
 
             return _status;
