@@ -305,7 +305,11 @@ namespace SolsaTia
                 Value = 0;
                 // Recovers an unreadable buffer by writing zero, so it leaves a 2-byte buffer
                 // behind. Nothing happens if the parameter is read-only.
-                SetRawValueFrom(0);
+                if (!ReadOnly)
+                {
+                    m_aTargetRawBytes = new Byte[2];
+                    Modified = true;
+                }
             }
         }
 
@@ -429,8 +433,15 @@ namespace SolsaTia
                     Array.Reverse(temp);
                 }
 
-                // Only the first four bytes after reversal are read.
-                Value = BitConverter.ToInt32(temp, 0);
+                // Buffers other than 8 bytes read only the first four bytes after reversal.
+                if (temp.Length == 8)
+                {
+                    Value = BitConverter.ToInt64(temp, 0);
+                }
+                else
+                {
+                    Value = BitConverter.ToInt32(temp, 0);
+                }
             }
             catch
             {
@@ -466,7 +477,14 @@ namespace SolsaTia
                     Array.Reverse(temp);
                 }
 
-                Value = BitConverter.ToUInt32(temp, 0);
+                if (temp.Length == 8)
+                {
+                    Value = BitConverter.ToUInt64(temp, 0);
+                }
+                else
+                {
+                    Value = BitConverter.ToUInt32(temp, 0);
+                }
             }
             catch
             {
