@@ -966,7 +966,7 @@ namespace SolsaTia
         {
             bool result = false;
             uint mode;
-            FactoryProducts.GetParameterById(ProductId.CPTI850, ParameterId.EVENT_LS_OUTPUT_12_VALID_OPERATING_MODES)
+            FactoryProducts.GetParameterById(ProductId.CPTI850, ParameterId.EVENT_LS_OUTPUT_13_VALID_OPERATING_MODES)
                                                                 .GetRawValueAs(out mode);
             if (mode != 0 && parameter.Enabled == false)
             {
