@@ -111,5 +111,13 @@ namespace SolsaTia
                 base.OnClick(e);
             }
         }
+
+        protected override void OnClick(EventArgs e)
+        {
+            if (_enabled && _visible)
+            {
+                base.OnClick(e);
+            }
+        }
     }
 }
