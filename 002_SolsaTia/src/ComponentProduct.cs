@@ -35,12 +35,12 @@ namespace SolsaTia
 
         public Bitmap ProductImage
         {
-            get { return (Bitmap)ProductImageIcon.Image; }
+            get { return _image; }
             set { _image = value; UpdateProduct(); }
         }
         public Bitmap ProductImageDisabled
         {
-            get { return (Bitmap)ProductImageIcon.Image; }
+            get { return _imagedisabled; }
             set { _imagedisabled = value; UpdateProduct(); }
         }
         public string ProductInfo
