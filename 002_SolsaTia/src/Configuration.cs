@@ -68,25 +68,27 @@ namespace SolsaTia
                 }
 
                 // Determine if the file we are opening is an XML configuration file or a CSV file
+                XmlDocument document;
                 if (Path.GetExtension(filename).ToLower() == ".lfx" || Path.GetExtension(filename).ToLower() == ".xml")
                 {
                     // .lfx and .xml extensions are the same format
-                    _document = new XmlDocument();
+                    document = new XmlDocument();
                     // Only the extension decides the parser. Any extension other than .lfx or .xml
                     // is read as CSV, whatever the file actually contains.
-                    _document.Load(filename);
+                    document.Load(filename);
                 }
                 else
                 {
                     // .csv extensions is the old format that needs to be converted to XML
-                    _document = new XmlDocument();
+                    document = new XmlDocument();
                     // Any exception from the CSV conversion, such as a short line or a bad hex
                     // field, lands in the catch below and makes Load return false.
-                    _document = ConvertToXML(filename);
+                    document = ConvertToXML(filename);
                 }
-                // When Load returns false after a failed parse, _document may already hold a new
-                // empty document, so later calls will not see null.
-                _jaltaria = _document.SelectSingleNode("//JALTARIA/Products"); 
+                // When Load returns false after a failed parse, _document keeps the previous
+                // configuration.
+                _jaltaria = document.SelectSingleNode("//JALTARIA/Products"); 
+                _document = document;
             }
             catch (Exception e)
             {
