@@ -9,7 +9,7 @@ namespace SolsaTia
         public static void UpdateViewOptions(Version version, ProductId target)
         {
             var views = FactoryViews.GetViewsByProduct(target);
-            var v = VersionContext.Versions.DefaultIfEmpty(null).FirstOrDefault(x => x.Version == version);
+            var v = VersionContext.Versions.DefaultIfEmpty(null).FirstOrDefault(x => x != null && x.Version == version);
             foreach (var view in views)
             {
             }
@@ -34,7 +34,7 @@ namespace SolsaTia
             // Keeps the versions from the minimum up to the current one, both ends included, whose
             // data defines this parameter. For example, with a minimum of 1.2 and a current
             // version of 1.5, versions 1.2 to 1.5 are searched.
-            var filter = versions.Where(x => x.Version <= currentVersion && x.Version >= minVersion && x.Data.DefaultIfEmpty(null).FirstOrDefault(y => y.ParameterId == param) != null);
+            var filter = versions.Where(x => x.Version <= currentVersion && x.Version >= minVersion && x.Data.DefaultIfEmpty(null).FirstOrDefault(y => y != null && y.ParameterId == param) != null);
 
             if (!filter.Any())
                 return null;    //Not defined in any older versions
