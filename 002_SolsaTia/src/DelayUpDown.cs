@@ -293,9 +293,9 @@ namespace SolsaTia
         }
         private void Validating(object sender, CancelEventArgs e)
         {
-            // The int cast truncates toward zero to a multiple of the increment. For example, 17
+            // Truncation toward zero gives a multiple of the increment. For example, 17
             // with an increment of 5 becomes 15, and the result is then clamped to the box range.
-            decimal newval = (decimal)((int)(_updown.Value / _updown.Increment)) * _updown.Increment;
+            decimal newval = decimal.Truncate(_updown.Value / _updown.Increment) * _updown.Increment;
             if (newval > _updown.Maximum)
             {
                 _updown.Value = _updown.Maximum;
