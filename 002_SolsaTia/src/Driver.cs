@@ -828,10 +828,8 @@ namespace SolsaTia
 			
 			if (parameter.TargetNoOfBytes == 1)
 			{
-				// For 1- and 2-byte values the loop runs all 10 polls. The result reflects the
-				// last non-null frame seen, so a matching reply followed by an unrelated frame
-				// ends as false.
-				while (retry != 0)
+				// For 1- and 2-byte values the loop stops at the first matching reply.
+				while ((retry != 0) && (!result))
 				{
 					response = ReceiveCANMessage();
 					retry--;
@@ -851,7 +849,7 @@ namespace SolsaTia
 			}
 			else if (parameter.TargetNoOfBytes == 2)
 			{
-				while (retry != 0)
+				while ((retry != 0) && (!result))
 				{
 					response = ReceiveCANMessage();
 					retry--;
@@ -869,8 +867,7 @@ namespace SolsaTia
 			}
 			else if (parameter.TargetNoOfBytes == 4)
 			{
-				// The 4-byte case stops at the first matching reply. In the shorter cases,
-				// continue skips only the delay.
+				// Like the shorter cases, the 4-byte case stops at the first matching reply.
 				while ((retry != 0) && (!result))
 				{
 					response = ReceiveCANMessage();
@@ -1369,6 +1366,7 @@ namespace SolsaTia
 				// BITMAP_READ (100) allows about 1 s per attempt.
 				for (int i = 0; i < 3; i++)
 				{
+					transactionStatus = MessageStatus.UNKNOWN;
 					if (TransmitBDTToDevice(destination, message))
 					{
 						MessageBDT messageReceived = new MessageBDT();
@@ -1437,9 +1435,9 @@ namespace SolsaTia
 				}
 				if ((product.IsConfigured) && ((product.Id == ProductId.CPIO) || (product.Id == ProductId.CPTI)))
 				{
-					// 255.255 marks that no template has been looked up yet. The value is static,
-					// so once it is set from the engine-template file it is shared by all products
-					// and later writes.
+					// 255.255 marks that no template has been looked up yet. It is reset here so
+					// each product and each write looks up its own template.
+					TemplateRequiredVersion = new Version(255, 255);
 					if (TemplateRequiredVersion == new Version(255,255))
 					{
 						Byte TemplateNumber;
@@ -1514,6 +1512,7 @@ namespace SolsaTia
 
 				for (int i = 0; i < 3; i++)
 				{
+					transactionStatus = MessageStatus.UNKNOWN;
 					if (TransmitBDTToDevice(destination, message))
 					{
 						MessageBDT messageReceived = new MessageBDT();
@@ -1580,8 +1579,8 @@ namespace SolsaTia
 		{
 			XmlNodeList nodeList = null;
 
-			// Each failure path shows a message box and leaves TemplateRequiredVersion unchanged,
-			// so the later version check uses the previous value or 255.255.
+			// Each failure path shows a message box and leaves TemplateRequiredVersion at 255.255,
+			// so the later version check refuses the write.
 			if (File.Exists(FactorySettings.PathResources() + "/EngineTemplates.lfe") == false)
 			{
 				MessageBox.Show("Engine Templates Not Found", "Template File Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -1780,13 +1779,9 @@ namespace SolsaTia
 			System.DateTime dttime = DateTime.Now;
 			System.DateTime timenow = dttime.ToUniversalTime();
 
-			int localhour = dttime.Hour;
-			int utchour = timenow.Hour;
-			int hourdiff = localhour - utchour;
+			int hourdiff = (dttime - timenow).Hours;
 
-			int localmin = dttime.Minute;
-			int utcmin = timenow.Minute;
-			int mindiff = localmin - utcmin;
+			int mindiff = (dttime - timenow).Minutes;
 
 			CANMessageToTransmit.ID29 = 0x18D50005;
 			CANMessageToTransmit.DataLen = 8;
