@@ -372,8 +372,8 @@ namespace SolsaTia
             ViewAdd(new ViewLabel(ParameterGroupId.GROUP_EVENT_PARAMS, ProductId.CP640C, "LABEL_LOW_FUEL_ALARM", 2, System.Drawing.FontStyle.Bold));
             ViewAdd(new ViewDropDownList(ParameterGroupId.GROUP_EVENT_PARAMS, ProductId.CP640C, ParameterId.EVENT_LOW_FUEL_SHDW_VALID_OPERATING_MODES, new string[] { "OPTION_EVENT_OPP_STATE_1", "OPTION_EVENT_OPP_STATE_2", "OPTION_EVENT_OPP_STATE_3", "OPTION_EVENT_OPP_STATE_4" }, new uint[] { 0x00, 0x01, 0x02, 0x03 }));
             // This drop-down writes run-state codes 0x00 to 0x02 into
-            // EVENT_LOW_FUEL_SHDW_DISABLE_DEBOUNCE_TIME.
-            ViewAdd(new ViewDropDownList(ParameterGroupId.GROUP_EVENT_PARAMS, ProductId.CP640C, ParameterId.EVENT_LOW_FUEL_SHDW_DISABLE_DEBOUNCE_TIME, new string[] { "OPTION_EVENT_RUN_STATE_1", "OPTION_EVENT_RUN_STATE_2", "OPTION_EVENT_RUN_STATE_3" }, new uint[] { 0x00, 0x01, 0x02 }));
+            // EVENT_LOW_FUEL_SHDW_DISABLE_STATES.
+            ViewAdd(new ViewDropDownList(ParameterGroupId.GROUP_EVENT_PARAMS, ProductId.CP640C, ParameterId.EVENT_LOW_FUEL_SHDW_DISABLE_STATES, new string[] { "OPTION_EVENT_RUN_STATE_1", "OPTION_EVENT_RUN_STATE_2", "OPTION_EVENT_RUN_STATE_3" }, new uint[] { 0x00, 0x01, 0x02 }));
             ViewAdd(new ViewDropDownList(ParameterGroupId.GROUP_EVENT_PARAMS, ProductId.CP640C, ParameterId.EVENT_LOW_FUEL_SHDW_ERROR_OPP, new string[] { "OPTION_EVENT_SHDW_IMMED", "OPTION_EVENT_SHDW_GRACEFULL" }, new uint[] { 0x04, 0x03 }));
             ViewAdd(new ViewUpDown(ParameterGroupId.GROUP_EVENT_PARAMS, ProductId.CP640C, ParameterId.EVENT_LOW_FUEL_SHDW_COMPARE_VALUE, 0.01M, 0, 65535, 0, 0.01M, 2, "UNITS_PERCENTAGE"));
             ViewAdd(new ViewUpDown(ParameterGroupId.GROUP_EVENT_PARAMS, ProductId.CP640C, ParameterId.EVENT_LOW_FUEL_SHDW_ENGINE_RUN_IGNORE_DELAY, 1, 0, 65535, "UNITS_SECONDS"));
