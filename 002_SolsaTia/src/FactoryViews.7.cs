@@ -159,11 +159,11 @@ namespace SolsaTia
 
             // The PIN field below is followed by the admin PIN and the SU PIN fields, each bound
             // to its own key parameter.
-            ViewAdd(new ViewPasswordFull(ParameterGroupId.GROUP_SYSTEM, ProductId.CP640C, ParameterId.SYSTEM_PIN_KEY, "OPTION_PIN_ENTRY"));
+            ViewAdd(new ViewPasswordFull(ParameterGroupId.GROUP_SYSTEM, ProductId.CP800C, ParameterId.SYSTEM_PIN_KEY, "OPTION_PIN_ENTRY"));
             // The admin PIN uses the same full password view as the user PIN.
-            ViewAdd(new ViewPasswordFull(ParameterGroupId.GROUP_SYSTEM, ProductId.CP640C, ParameterId.SYSTEM_ADMIN_PIN_KEY, "OPTION_ADMIN_PIN_ENTRY"));
+            ViewAdd(new ViewPasswordFull(ParameterGroupId.GROUP_SYSTEM, ProductId.CP800C, ParameterId.SYSTEM_ADMIN_PIN_KEY, "OPTION_ADMIN_PIN_ENTRY"));
             // The SU PIN uses the same full password view as the user and admin PINs.
-            ViewAdd(new ViewPasswordFull(ParameterGroupId.GROUP_SYSTEM, ProductId.CP640C, ParameterId.SYSTEM_SU_PIN_KEY, "OPTION_SU_PIN_ENTRY"));
+            ViewAdd(new ViewPasswordFull(ParameterGroupId.GROUP_SYSTEM, ProductId.CP800C, ParameterId.SYSTEM_SU_PIN_KEY, "OPTION_SU_PIN_ENTRY"));
 
 
             // This enable uses the Disabled/Enabled keys, not Off/On, but still writes 0 or 1.
@@ -895,7 +895,7 @@ namespace SolsaTia
                               "OPTION_EVENT_OPP_STATE_4" },
                new UInt32[] { 0x00, 0x01, 0x02, 0x03 }));
 
-            ViewAdd(new ViewDropDownList(ParameterGroupId.GROUP_EVENT_PARAMS, ProductId.CP800C, ParameterId.EVENT_LOW_FUEL_SHDW_DISABLE_DEBOUNCE_TIME,
+            ViewAdd(new ViewDropDownList(ParameterGroupId.GROUP_EVENT_PARAMS, ProductId.CP800C, ParameterId.EVENT_LOW_FUEL_SHDW_DISABLE_STATES,
                new string[] { "OPTION_EVENT_RUN_STATE_1", "OPTION_EVENT_RUN_STATE_2", "OPTION_EVENT_RUN_STATE_3" },
                new UInt32[] { 0x00, 0x01, 0x02 }));
 
