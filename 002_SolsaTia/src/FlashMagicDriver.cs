@@ -140,10 +140,11 @@ namespace SolsaTia
                 catch
                 {
                     FailedStatusMessage = "Failed to Create Hex.";
+                    System.IO.File.Delete(System.IO.Path.Combine(FactorySettings.PathFirmware(), "Temporary.hex"));
                 }
                 
-                // The file check, not the extraction result, decides whether to go on, so a hex
-                // file left from an earlier run would be programmed if extraction failed.
+                // The file check, not the extraction result, decides whether to go on; a failed
+                // extraction removes any hex file left from an earlier run first.
                 if (System.IO.File.Exists(System.IO.Path.Combine(FactorySettings.PathFirmware(), "Temporary.hex")))
                 {
                     Console.WriteLine("Attempting to program the connected device.\n");
