@@ -1205,7 +1205,7 @@ namespace SolsaTia
             bool valueChanged = false;
             uint addressNv1Count;
 
-            FactoryProducts.GetParameterById(ProductId.CP640C, ParameterId.EVENT_LS_OUTPUT_12_VALID_OPERATING_MODES).GetRawValueAs(out addressNv1Count);
+            FactoryProducts.GetParameterById(ProductId.CP640C, ParameterId.EVENT_LS_OUTPUT_13_VALID_OPERATING_MODES).GetRawValueAs(out addressNv1Count);
 
             if (addressNv1Count != 0 && !parameter.Enabled)
             {
