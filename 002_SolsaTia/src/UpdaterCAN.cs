@@ -162,9 +162,12 @@ namespace SolsaTia
 
             this.EmitEvent(update.ProductId, UpdateStatus.UPDATE_STATUS_STARTING);
             _driver.CommandPowerManagement(1);
-            // The result of this wait is ignored, so programming goes ahead even when the product
-            // was not seen within 3 s.
-            WaitForProduct(update.ProductId, 3000);
+            // Programming only goes ahead when the product is seen within 3 s.
+            if (WaitForProduct(update.ProductId, 3000) == false)
+            {
+                _driver.CommandPowerManagement(255);
+                return EmitEvent(update.ProductId, UpdateStatus.UPDATE_STATUS_NOTDETECTED);
+            }
 
             _driver.CommandConfigurationMode(true);
             byte productid = 40;
