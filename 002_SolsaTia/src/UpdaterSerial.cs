@@ -258,10 +258,10 @@ namespace SolsaTia
                                     offset += 1024;
                                     sentBlocks++;
                                     // Progress is the number of acknowledged packets over the
-                                    // number of whole 1024-byte blocks, so the last packets can
-                                    // push it past 100. For example, 2500 bytes gives 3 packets
-                                    // out of 2 blocks.
-                                    percentageCompleted = (int)(((double)((double)sentBlocks / (double)((ProgData.Length) / 1024))) * 100);
+                                    // total number of packets sent, which is the number of whole
+                                    // 1024-byte blocks plus one. For example, 2500 bytes gives
+                                    // 3 packets.
+                                    percentageCompleted = (int)(((double)((double)sentBlocks / (double)(((ProgData.Length) / 1024) + 1))) * 100);
                                     if (percentageCompleted != oldPercentageCompleted)
                                     {
                                         oldPercentageCompleted = percentageCompleted;
