@@ -241,13 +241,12 @@ namespace SolsaTia
                 try
                 {
                     // The download erases the device first (ERASE) and passes -1 for the bank
-                    // selection. Any exception thrown here leaves eReturn as the ConnectUSB
-                    // result, which is Success.
+                    // selection. Any exception thrown here sets eReturn to a download error.
                     eReturn = Download(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "JALTARIA Industries LLC\\tempbin.bin"), ERASE, DIALOG, 0, -1, 0);
                 }
                 catch
                 {
-
+                    eReturn = ERROR_CODE.Download_Sequence_Error;
                 }
                 // The adapter is disconnected and the temporary file deleted on every path after a
                 // successful connect, except when the temporary file is missing.
