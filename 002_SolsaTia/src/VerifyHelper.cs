@@ -1938,9 +1938,9 @@ namespace SolsaTia
             bool changed = false;
             byte tempvalue;
             parameter.GetRawValueAs(out tempvalue);
-            // 255 passes through unclamped. It is distinct from 254, which the throttle rules
+            // 254 and 255 pass through unclamped. 254 is the value the throttle rules
             // treat as disabling their settings.
-            if (tempvalue > 250 && tempvalue < 255)
+            if (tempvalue > 250 && tempvalue < 254)
             {
                 tempvalue = 250;
                 changed = true;
