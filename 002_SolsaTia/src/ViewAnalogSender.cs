@@ -110,7 +110,7 @@ namespace SolsaTia
 
                 _resistances[i] = new NumericUpDown();
                 _resistances[i].Minimum = 0;
-                _resistances[i].Maximum = MAXRESISTANCE;
+                _resistances[i].Maximum = Math.Min(MAXRESISTANCE, UInt16.MaxValue / 10m);
                 _resistances[i].Increment = 1;
                 _resistances[i].Size = new Size(64, 15);
                 _resistances[i].Location = new Point(36, _help.Bottom + 8 + 21 + (30 * i) + 4);
