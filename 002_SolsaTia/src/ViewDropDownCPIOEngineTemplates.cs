@@ -361,7 +361,7 @@ namespace SolsaTia
 		
 			int tmpIndex = intSearchNodeListForMatch ();
 			// intSearchNodeListForMatch returns this value only when the node list is null.
-			if (tmpIndex != 0x0FFFFFFF) {
+			if (tmpIndex != 0x0FFFFFFF && tmpIndex < _combo.Items.Count) {
 				_combo.SelectedIndex = tmpIndex;
 				UpdateFirmwareVersionLabel ();
 		
@@ -532,7 +532,7 @@ namespace SolsaTia
 						// field, and only templates with TemplateValue 5 or less have one. After
 						// the user has changed the selection once in this panel, matching switches
 						// to ENGINE_TEMPLATE, which SelectedIndexChanged always writes.
-						if (stGetConnectedVersion () != null && float.Parse (stGetConnectedVersion ()) == (float)3.1) {
+						if (stGetConnectedVersion () != null && float.Parse (stGetConnectedVersion (), System.Globalization.CultureInfo.InvariantCulture) == (float)3.1) {
 		
 							if (_RefeshDueToIndexChange) {
 								for (int i = 0; i < EningeTemplateNodeList.Count; i++) {
@@ -723,7 +723,7 @@ namespace SolsaTia
 			_labelReq.Text = string.Format (FactoryResources.ResourceString ("LABEL_REQUIRED_FIRMWARE") + ": " + tmpVersionRequired);
 		
 			// Both versions are parsed as decimal numbers from "major.minor" text.
-			if (stGetConnectedVersion () != null && float.Parse (stGetConnectedVersion ()) < float.Parse (tmpVersionRequired)) {
+			if (stGetConnectedVersion () != null && float.Parse (stGetConnectedVersion (), System.Globalization.CultureInfo.InvariantCulture) < float.Parse (tmpVersionRequired, System.Globalization.CultureInfo.InvariantCulture)) {
 				_labelConFW.ForeColor = System.Drawing.Color.Red;
 			} else {
 				_labelConFW.ForeColor = System.Drawing.Color.Black;
