@@ -22,7 +22,7 @@ namespace SolsaTia
         private short[] _valuesshort;
         /// <summary>
         /// Picks the Refresh and SelectedIndexChanged branch by Type.Name. The object constructor
-        /// matches no case, so it neither selects nor writes a value.
+        /// matches no case, so Refresh shows the first option and no value is written.
         /// </summary>
         private Type _type;
         
@@ -264,6 +264,9 @@ namespace SolsaTia
                         }
                     }
                     if (!uintfound) { _combo.SelectedIndex = 0; }
+                    break;
+                default:
+                    _combo.SelectedIndex = 0;
                     break;
             }
             
