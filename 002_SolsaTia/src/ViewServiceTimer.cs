@@ -272,8 +272,8 @@ namespace SolsaTia
             _servicetimerinterval.ConvertEndian = false;
             ushort i;
             _servicetimerinterval.GetRawValueAs(out i);
-            // Assigning a value above 32000 makes NumericUpDown throw.
-            _interval.Value = i;
+            // A value above 32000 is shown as 32000, since NumericUpDown throws above its Maximum.
+            _interval.Value = Math.Min((decimal)i, _interval.Maximum);
             _input.TextChanged += TextChanged;
             _interval.ValueChanged += IntervalChanged;
             _interval.LostFocus += IntervalLostFocus;
