@@ -358,9 +358,9 @@ namespace SolsaTia
 
 
             byte[] Data = Combine(arrays);
-            // Trailing zero bytes decode as NUL characters and stay in the textbox text.
-            // PopulateOriginals strips them before recording the original.
-            _input.Text = System.Text.Encoding.ASCII.GetString(Data);
+            // Trailing zero bytes decode as NUL characters and are trimmed before the text is
+            // shown, so they do not use up the 24-character limit.
+            _input.Text = System.Text.Encoding.ASCII.GetString(Data).TrimEnd('\0');
 
             _servicetimerinterval.ConvertEndian = true;
             _servicetimerinterval.GetRawValueAs(out uint v);
