@@ -360,7 +360,7 @@ namespace SolsaTia
                 }
                 else
                 {
-                    seconds = (int)val;
+                    seconds = _showHours ? remHour : (int)val;
                 }
             }
             
