@@ -353,7 +353,7 @@ namespace SolsaTia
             // value, for example 57 with increment 5 gives 55, and -7 with increment 5 gives -5.
             // The result is then clamped into Minimum and Maximum so that assigning Value cannot
             // throw.
-            decimal range = ((int)(_updown.Value / _updown.Increment)) * _updown.Increment;
+            decimal range = decimal.Truncate(_updown.Value / _updown.Increment) * _updown.Increment;
 
             if (range > _updown.Maximum)
             {
@@ -576,19 +576,19 @@ namespace SolsaTia
                         // to the unit chosen in Regional.xml, so that the control shows the
                         // regional unit. For example, raw 50 with scale 2 and offset 0 gives 100
                         // kPa, which shows as 14.5037738 PSI.
-                        _updown.Value = (decimal)dConvertUnits(_defaultunit, u8UnitSelectedInReginalXML(_defaultunit),dFromDevice);
+                        _updown.Value = Math.Max(_updown.Minimum, Math.Min(_updown.Maximum, (decimal)dConvertUnits(_defaultunit, u8UnitSelectedInReginalXML(_defaultunit),dFromDevice)));
                         break;
                     case 2:
                         ushort _ReadUInt16;
                         parameter.GetRawValueAs(out _ReadUInt16);
                         dFromDevice = (double)((decimal)_ReadUInt16 * _scale + _offset);
-                        _updown.Value = (decimal)dConvertUnits(_defaultunit, u8UnitSelectedInReginalXML(_defaultunit), dFromDevice);
+                        _updown.Value = Math.Max(_updown.Minimum, Math.Min(_updown.Maximum, (decimal)dConvertUnits(_defaultunit, u8UnitSelectedInReginalXML(_defaultunit), dFromDevice)));
                         break;
                     case 4:
                         uint _ReadUInt32;
                         parameter.GetRawValueAs(out _ReadUInt32);
                         dFromDevice = (double)((decimal)_ReadUInt32 * _scale + _offset);
-                        _updown.Value = (decimal)dConvertUnits(_defaultunit, u8UnitSelectedInReginalXML(_defaultunit), dFromDevice);
+                        _updown.Value = Math.Max(_updown.Minimum, Math.Min(_updown.Maximum, (decimal)dConvertUnits(_defaultunit, u8UnitSelectedInReginalXML(_defaultunit), dFromDevice)));
                         break;
                 }
             }
@@ -614,7 +614,7 @@ namespace SolsaTia
                         }
                         if ((decimal)_ReadUInt8 * _scale + _offset < _updown.Minimum)
                         {
-                            _ReadUInt8 = (byte)((_updown.Minimum - _offset) / _scale);
+                            _ReadUInt8 = (byte)Math.Ceiling((_updown.Minimum - _offset) / _scale);
                             parameter.SetRawValueFrom(_ReadUInt8);
                         }
                         _updown.Value = (decimal)_ReadUInt8 * _scale + _offset;
@@ -629,7 +629,7 @@ namespace SolsaTia
                         }
                         if ((decimal)_ReadUInt16 * _scale + _offset < _updown.Minimum)
                         {
-                            _ReadUInt16 = (ushort)((_updown.Minimum - _offset) / _scale);
+                            _ReadUInt16 = (ushort)Math.Ceiling((_updown.Minimum - _offset) / _scale);
                             parameter.SetRawValueFrom(_ReadUInt16);
                         }
                         _updown.Value = (decimal)_ReadUInt16 * _scale + _offset;
@@ -644,7 +644,7 @@ namespace SolsaTia
                         }
                         if ((decimal)_ReadUInt32 * _scale + _offset < _updown.Minimum)
                         {
-                            _ReadUInt32 = (uint)((_updown.Minimum - _offset) / _scale);
+                            _ReadUInt32 = (uint)Math.Ceiling((_updown.Minimum - _offset) / _scale);
                             parameter.SetRawValueFrom(_ReadUInt32);
                         }
                         _updown.Value = (decimal)_ReadUInt32 * _scale + _offset;
