@@ -552,7 +552,7 @@ namespace SolsaTia
                     // For 1-byte parameters the range is rebuilt from zero. Maximum is 20% of the
                     // combined magnitude of the limits, matching the byte limit of 200 tenths of a
                     // percent used in ValueChanged.
-                    Differentce = Math.Abs(_updown.Minimum) + Math.Abs(_updown.Maximum);
+                    Differentce = Math.Abs((decimal)bPercentToScaledUnit(1000)) + Math.Abs((decimal)bPercentToScaledUnit(0));
 
 
                     _updown.Minimum = 0;
