@@ -83,9 +83,9 @@ namespace SolsaTia
                 if (bDisposeManagedResources == true)
                 {
                     // Dispose managed resources here
-                    foreach (Control c in _container.Controls)
+                    for (int i = _container.Controls.Count - 1; i >= 0; i--)
                     {
-                        c.Dispose();
+                        _container.Controls[i].Dispose();
                     }
                 }
 
