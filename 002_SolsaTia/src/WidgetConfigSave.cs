@@ -203,7 +203,7 @@ namespace SolsaTia
             this.label6.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.FieldDateCreated.BackColor = System.Drawing.Color.White;
             this.FieldDateCreated.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
-            this.FieldDateCreated.ForeColor = System.Drawing.Color.White;
+            this.FieldDateCreated.ForeColor = System.Drawing.Color.Black;
             this.FieldDateCreated.Location = new System.Drawing.Point(15, 324);
             this.FieldDateCreated.Name = "FieldDateCreated";
             this.FieldDateCreated.Size = new System.Drawing.Size(102, 24);
@@ -212,7 +212,7 @@ namespace SolsaTia
             this.FieldDateCreated.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.FieldDateModified.BackColor = System.Drawing.Color.White;
             this.FieldDateModified.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
-            this.FieldDateModified.ForeColor = System.Drawing.Color.White;
+            this.FieldDateModified.ForeColor = System.Drawing.Color.Black;
             this.FieldDateModified.Location = new System.Drawing.Point(139, 324);
             this.FieldDateModified.Name = "FieldDateModified";
             this.FieldDateModified.Size = new System.Drawing.Size(102, 24);
