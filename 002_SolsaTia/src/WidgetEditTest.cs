@@ -113,11 +113,14 @@ namespace SolsaTia
 
             _tree.BackColor = Color.White;
             _tree.ExpandAll();
-            // Nodes[0] throws if no product qualifies, so at least one configured product with
-            // views has to exist before Refresh is called.
-            _tree.SelectedNode = _tree.Nodes[0];
+            // The first product is selected only when at least one configured product with
+            // views exists.
+            if (_tree.Nodes.Count > 0)
+            {
+                _tree.SelectedNode = _tree.Nodes[0];
 
-            ShowProduct((ProductId)_tree.Nodes[0].Tag); //shows the editable features of the first product in the tree
+                ShowProduct((ProductId)_tree.Nodes[0].Tag); //shows the editable features of the first product in the tree
+            }
             Verification.VerifyAllParameters(); //make sure all parameters that need to be changed have been changed
             _tree.NodeMouseClick += new TreeNodeMouseClickEventHandler(NodeClick);
         }
