@@ -86,6 +86,10 @@ namespace SolsaTia
 			{
 				components.Dispose();
 			}
+			if (disposing)
+			{
+				ThemeDefinition.ThemeEvent -= new EventHandler<ThemeEventArgs>(this.ThemeDefinition_ThemeEvent);
+			}
 			base.Dispose(disposing);
 		}
 
