@@ -32,6 +32,7 @@ namespace SolsaTia
 		private List<SimulationIntervalDefinition> _intervaldefinitions;
 		private List<SimulationDataDefinition> _datadefinitions;
 		private System.Threading.Timer _timer;
+		private readonly object _definitionlock = new object();
 		private DriverDebug _driver;
 
 		private TabControl _tab;
@@ -105,14 +106,17 @@ namespace SolsaTia
 			_simulationfile = filename;
 			
 			_messageoccurences.Clear();
-			_intervaldefinitions.Clear();
-			_datadefinitions.Clear();
+			lock (_definitionlock)
+			{
+				_intervaldefinitions.Clear();
+				_datadefinitions.Clear();
 
-			_listmessages.Items.Clear();
-			// Each loader reads the file again and logs its own failure, so a bad Interval node
-			// stops the remaining intervals but not the data definitions.
-			LoadIntervalDefinitions();
-			LoadDataDefinitions();
+				_listmessages.Items.Clear();
+				// Each loader reads the file again and logs its own failure, so a bad Interval node
+				// stops the remaining intervals but not the data definitions.
+				LoadIntervalDefinitions();
+				LoadDataDefinitions();
+			}
 			// Must run after LoadDataDefinitions: it builds one grid row per data definition, in
 			// the same order, which CellValueChanged relies on when it indexes _datadefinitions by
 			// row.
@@ -129,13 +133,14 @@ namespace SolsaTia
                 _listmessages.Invoke((MethodInvoker)delegate ()
 				{
 					_listmessages.Items.Clear();
+					_messageoccurences.Clear();
 				});
 			}
 			else
 			{
 				_listmessages.Items.Clear();
+				_messageoccurences.Clear();
 			}
-			_messageoccurences.Clear();
 		}
 
 		public void SimulationStop()
@@ -272,6 +277,11 @@ namespace SolsaTia
 		/// </summary>
 		private void LogMessage(uint id, byte[] data)
 		{
+			if (_listmessages.InvokeRequired)
+			{
+				_listmessages.Invoke((MethodInvoker)delegate () { LogMessage(id, data); });
+				return;
+			}
 			if (_messageoccurences.ContainsKey(id))
 			{
 				if (_listmessages.InvokeRequired)
@@ -379,10 +389,13 @@ namespace SolsaTia
 		/// </summary>
 		private void SimulationInterval(object state)
 		{
-			foreach (SimulationIntervalDefinition definition in _intervaldefinitions)
+			lock (_definitionlock)
 			{
-				if(definition.Interval == SimulationIntervalDefinition.SimulationInterval.SimulationInterval1000MS)
-					SimulationResponse((UInt16)definition.PGN);
+				foreach (SimulationIntervalDefinition definition in _intervaldefinitions)
+				{
+					if(definition.Interval == SimulationIntervalDefinition.SimulationInterval.SimulationInterval1000MS)
+						SimulationResponse((UInt16)definition.PGN);
+				}
 			}
 		}
 
