@@ -260,10 +260,10 @@ namespace SolsaTia
                     _ClearBitmap();
                     return;
                 }
-                // A width byte of 0 or 255 marks the data as blank. In that case the else branch
-                // fills the whole value with 255 and writes it back rather than decoding it. A
-                // zeroed colour buffer takes this branch.
-                if (data != null && (data[1] != 0 && data[1] != 255))
+                // For mono data a width byte of 0 or 255 marks the data as blank. In that case the
+                // else branch fills the whole value with 255 and writes it back rather than decoding
+                // it. Colour data is always decoded.
+                if (data != null && (m_colour || (data[1] != 0 && data[1] != 255)))
                 {
                     if (data.Length > 12)
                     {
@@ -414,9 +414,8 @@ namespace SolsaTia
             bool found = false;
             byte[] bitmap = new byte[3];
 
-            // This buffer is replaced for colour data. For mono it is reused in place, so the
-            // stored parameter value must be large enough for 3 + rows*bytesPerRow (times 2 for
-            // greyscale).
+            // This buffer is replaced for colour data. For mono it is reused in place, and grown
+            // when it is shorter than 3 + rows*bytesPerRow (times 2 for greyscale).
             _parameter.GetRawValueAs(out bitmap);
 
             try
@@ -510,6 +509,11 @@ namespace SolsaTia
                     }
                     else
                     {
+                        int needed = 3 + width * height * (bitmap[0] == 0x02 ? 2 : 1);
+                        if (bitmap.Length < needed)
+                        {
+                            Array.Resize(ref bitmap, needed);
+                        }
                         bitmap[1] = Convert.ToByte(Entries[1].Trim());
                         bitmap[2] = Convert.ToByte(Entries[2].Trim());
                         Entries = new String[bitmap[2] + 1];
