@@ -83,6 +83,13 @@ namespace SolsaTia
 
         public void ProductRemove(string id)
         {
+            ComponentProduct c;
+            if (_products.TryGetValue(id, out c))
+            {
+                c.Click -= component_Click;
+                PanelProducts.Controls.Remove(c);
+                c.Dispose();
+            }
             _products.Remove(id);
         }
 
