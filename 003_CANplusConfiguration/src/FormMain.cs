@@ -1321,17 +1321,17 @@ namespace CANplusConfiguration
                 for (int cznNum2 = 1; cznNum2 <= Verification.Modified[prod1Var].Count; cznNum2++)
                 {
                     cznTemp.Add(new FeatureViewItem { ParentID = prodNum[prod1Var], ID = cznNum, Text = Verification.Modified[prod1Var].ToList()[cznNum2 - 1].Key });
-                    // catNum and subNum are keyed by name across all products. Dictionary.Add
-                    // throws ArgumentException if two products share a category name, or two
-                    // categories share a subgroup name, within one build.
-                    catNum.Add(Verification.Modified[prod1Var].ToList()[cznNum2 - 1].Key, cznNum);
+                    // catNum and subNum are keyed by name across all products. An entry is
+                    // overwritten when a later product or category reuses a name, so each
+                    // lookup uses the most recently added node.
+                    catNum[Verification.Modified[prod1Var].ToList()[cznNum2 - 1].Key] = cznNum;
                     cznNum++;
                     var cat2Var = Verification.Modified[prod1Var].ToList()[cznNum2 - 1].Key;
 
                     for (int cznNum3 = 1; cznNum3 <= Verification.Modified[prod1Var][cat2Var].Count; cznNum3++)
                     {
                         cznTemp.Add(new FeatureViewItem { ParentID = catNum[cat2Var], ID = cznNum, Text = Verification.Modified[prod1Var][cat2Var].ToList()[cznNum3 - 1].Key });
-                        subNum.Add(Verification.Modified[prod1Var][cat2Var].ToList()[cznNum3 - 1].Key, cznNum);
+                        subNum[Verification.Modified[prod1Var][cat2Var].ToList()[cznNum3 - 1].Key] = cznNum;
                         cznNum++;
                         var sub3Var = Verification.Modified[prod1Var][cat2Var].ToList()[cznNum3 - 1].Key;
 
@@ -1389,14 +1389,14 @@ namespace CANplusConfiguration
                 for (int cznNum2 = 1; cznNum2 <= Verification.Modified[prod1Var].Count; cznNum2++)
                 {
                     cznTemp.Add(new FeatureViewItem { ParentID = prodNum[prod1Var], ID = cznNum, Text = Verification.Modified[prod1Var].ToList()[cznNum2 - 1].Key });
-                    catNum.Add(Verification.Modified[prod1Var].ToList()[cznNum2 - 1].Key, cznNum);
+                    catNum[Verification.Modified[prod1Var].ToList()[cznNum2 - 1].Key] = cznNum;
                     cznNum++;
                     var cat2Var = Verification.Modified[prod1Var].ToList()[cznNum2 - 1].Key;
 
                     for (int cznNum3 = 1; cznNum3 <= Verification.Modified[prod1Var][cat2Var].Count; cznNum3++)
                     {
                         cznTemp.Add(new FeatureViewItem { ParentID = catNum[cat2Var], ID = cznNum, Text = Verification.Modified[prod1Var][cat2Var].ToList()[cznNum3 - 1].Key });
-                        subNum.Add(Verification.Modified[prod1Var][cat2Var].ToList()[cznNum3 - 1].Key, cznNum);
+                        subNum[Verification.Modified[prod1Var][cat2Var].ToList()[cznNum3 - 1].Key] = cznNum;
                         cznNum++;
                         var sub3Var = Verification.Modified[prod1Var][cat2Var].ToList()[cznNum3 - 1].Key;
 
