@@ -279,7 +279,8 @@ namespace CANplusUpdate
 					_port.Write(sendbuff, 0, packetsize + 5);
 					i -= packetsize;
 					bool done=false;
-					// Only an ACK ends this loop. NAK, CAN or any other byte keeps it reading.
+					// Only an ACK ends this loop. A NAK resends the packet; NAK, CAN or any other
+					// byte keeps it reading.
 					// ReadByte throws after the 5000 ms ReadTimeout, and the catch block reports
 					// that as an unknown exception.
 					while(done==false)
@@ -294,9 +295,9 @@ namespace CANplusUpdate
 									PacketNumber++;
 									xsend+=packetsize;
 									totalpackets++;
-									// Percent counts whole 1 KB blocks. For 10240 bytes of
-									// firmware, 3 ACKs give 100 * 3 / 10 = 30.
-									lastper=(int)(100.0*((double)totalpackets/(double)(firmwaredata.Length/1024)));
+									// Percent counts the packets sent, the whole 1 KB blocks plus
+									// one. For 10240 bytes of firmware, 3 ACKs give 100 * 3 / 11 = 27.
+									lastper=(int)(100.0*((double)totalpackets/(double)(firmwaredata.Length/1024 + 1)));
 									if (FirmwareUpdateActivity!=null)
 									{
 										// The event is raised only when the percentage changes,
@@ -321,6 +322,7 @@ namespace CANplusUpdate
 									break;
 								case NAK:
 									Console.WriteLine(string.Format("NAK"));
+									_port.Write(sendbuff, 0, packetsize + 5);
 									break;
 								default:
 									Console.WriteLine(string.Format("Other {0}",Convert.ToChar(dlen)));
