@@ -149,6 +149,30 @@ namespace Tests
             Assert.Equal("0320", document.SelectSingleNode("//Product[@Id='CP640C']/Parameter[@Id='THROTTLE_REQUEST_IDLE_SPEED']/@HexValue").Value);
         }
 
+        [Fact]
+        public void ViewChangesListsTheEditsOfTwoProductsEachWithItsPins()
+        {
+            Customizer.Install(regionalConfigured: true);
+            using (var customizer = new Customizer())
+            {
+                customizer.Click("New");
+                customizer.Tile("CP640C");
+                customizer.Tile("CP800C");
+                customizer.Click("Create");
+                foreach (ProductId product in new[] { ProductId.CP640C, ProductId.CP800C })
+                {
+                    Assert.Equal(4, customizer.EditorControls<NumericUpDown>(product, ParameterGroupId.GROUP_SYSTEM, "OPTION_SU_PIN_ENTRY").Length);
+                    customizer.EditorControl<NumericUpDown>(product, ParameterGroupId.GROUP_THROTTLING, ParameterId.THROTTLE_REQUEST_IDLE_SPEED).Value = 900;
+                    customizer.Pump(200);
+                }
+
+                customizer.Click("View Changes");
+                Form changes = Application.OpenForms.OfType<CANplusConfiguration.FormChanges>().Single();
+                Assert.Equal(2, Lines(((TreeView)changes.Controls[0]).Nodes).Count(line => line.StartsWith("Modified: 900")));
+                changes.Close();
+            }
+        }
+
         static string[] Lines(TreeNodeCollection nodes)
         {
             return nodes.Cast<TreeNode>().SelectMany(n => new[] { n.Text }.Concat(Lines(n.Nodes))).ToArray();
