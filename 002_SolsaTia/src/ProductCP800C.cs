@@ -1,7 +1,7 @@
 namespace SolsaTia
 {
 	/// <summary>
-	/// Configuration map for the CP800C: every parameter its views (FactoryViews.7.cs,
+	/// Configuration map for the CP800C: every parameter its views (FactoryViews.CP800C.cs,
 	/// SetupCP800C) read or write, with storage location, size, display group and check. The views
 	/// read their parameter when they are built, so each id they name must be registered here.
 	/// <para>
