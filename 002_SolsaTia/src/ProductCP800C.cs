@@ -7,7 +7,7 @@ namespace SolsaTia
 	/// <para>
 	/// 333 ids are also in the CP640C table and keep its storage exactly: group, address and
 	/// size (or event slot and field index), read-only and byte-order flags. Where the CP640C attaches
-	/// a CP640C check, the CP800C check of the same name (Verification.cs, CP800C.cs) is attached;
+	/// a CP640C check, the CP800C check of the same name (CP640CCP800CVerifiers.cs, CP800C.cs) is attached;
 	/// CP850ForcedRegen and CP850_iT4_ManualControlVerify have no CP800C counterpart and are kept.
 	/// </para>
 	/// <para>
