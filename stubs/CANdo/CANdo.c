@@ -1,7 +1,7 @@
 /*
  * Stand-in for the CANdo USB-CAN adapter library (CANdo.dll) and for one
  * controller (panel) on the bus, so the project's Driver runs without hardware.
- * Written from the callers (002_SolsaTia/src/Driver.cs, DriverDebug.cs).
+ * Written from the callers (SolsaTia/src/Driver.cs, DriverDebug.cs).
  *
  * Build: gcc -shared -fPIC -O2 -o libCANdo.so CANdo.c -lpthread
  *
