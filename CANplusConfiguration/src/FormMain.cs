@@ -1281,13 +1281,13 @@ namespace CANplusConfiguration
         /// </summary>
         private void PopulateFeatureChanges(int parentId, TreeNode parentNode, IEnumerable<FeatureViewItem> thelist, TreeView maintree)
         {
-            List<FeatureViewItem> cznTemp = thelist.ToList<FeatureViewItem>();
-            var temp = cznTemp.Where(item => item.ParentID == parentId);
+            List<FeatureViewItem> items = thelist.ToList<FeatureViewItem>();
+            var temp = items.Where(item => item.ParentID == parentId);
             var enumerable = temp as FeatureViewItem[] ?? temp.ToArray();
             foreach (FeatureViewItem item in enumerable.ToList())
             {
                 TreeNode newNode = parentNode == null ? maintree.Nodes.Add(item.Text) : parentNode.Nodes.Add(item.Text);
-                PopulateFeatureChanges(item.ID, newNode, cznTemp, maintree);
+                PopulateFeatureChanges(item.ID, newNode, items, maintree);
             }
         }
 
@@ -1295,13 +1295,13 @@ namespace CANplusConfiguration
         {
             _viewChanges = new FormChanges();
             TreeView maintree = new TreeView();
-            List<FeatureViewItem> cznTemp = new List<FeatureViewItem>();
+            List<FeatureViewItem> items = new List<FeatureViewItem>();
 
             maintree.AutoSize = true;
-            int cznNum = 0001;
-            Dictionary<string, int> prodNum = new Dictionary<string, int>();
-            Dictionary<string, int> catNum = new Dictionary<string, int>();
-            Dictionary<string, int> subNum = new Dictionary<string, int>();
+            int nextId = 1;
+            Dictionary<string, int> productIds = new Dictionary<string, int>();
+            Dictionary<string, int> categoryIds = new Dictionary<string, int>();
+            Dictionary<string, int> subgroupIds = new Dictionary<string, int>();
 
             // Builds a flat list with four levels: product, category, subgroup and parameter, plus
             // an Original and a Modified leaf under each parameter. IDs run sequentially from 1,
@@ -1309,51 +1309,51 @@ namespace CANplusConfiguration
             // category, one subgroup and one parameter, the IDs are product 1, category 2,
             // subgroup 3, parameter 4, original 5 and modified 6, and items 5 and 6 both have
             // ParentID 4.
-            for (int cznNum1 = 1; cznNum1 <= Verification.productCount; cznNum1++)
+            for (int productIndex = 1; productIndex <= Verification.productCount; productIndex++)
             {
                 // Walks Verification.Modified positionally, up to productCount. productCount must
                 // not exceed the number of entries in Modified, or the ToList index throws.
-                cznTemp.Add(new FeatureViewItem { ParentID = 0, ID = cznNum, Text = Verification.Modified.ToList()[cznNum1 - 1].Key });
-                prodNum.Add(Verification.Modified.ToList()[cznNum1 - 1].Key, cznNum);
-                cznNum++;
-                var prod1Var = Verification.Modified.ToList()[cznNum1 - 1].Key;
+                items.Add(new FeatureViewItem { ParentID = 0, ID = nextId, Text = Verification.Modified.ToList()[productIndex - 1].Key });
+                productIds.Add(Verification.Modified.ToList()[productIndex - 1].Key, nextId);
+                nextId++;
+                var product = Verification.Modified.ToList()[productIndex - 1].Key;
 
-                for (int cznNum2 = 1; cznNum2 <= Verification.Modified[prod1Var].Count; cznNum2++)
+                for (int categoryIndex = 1; categoryIndex <= Verification.Modified[product].Count; categoryIndex++)
                 {
-                    cznTemp.Add(new FeatureViewItem { ParentID = prodNum[prod1Var], ID = cznNum, Text = Verification.Modified[prod1Var].ToList()[cznNum2 - 1].Key });
-                    // catNum and subNum are keyed by name across all products. An entry is
+                    items.Add(new FeatureViewItem { ParentID = productIds[product], ID = nextId, Text = Verification.Modified[product].ToList()[categoryIndex - 1].Key });
+                    // categoryIds and subgroupIds are keyed by name across all products. An entry is
                     // overwritten when a later product or category reuses a name, so each
                     // lookup uses the most recently added node.
-                    catNum[Verification.Modified[prod1Var].ToList()[cznNum2 - 1].Key] = cznNum;
-                    cznNum++;
-                    var cat2Var = Verification.Modified[prod1Var].ToList()[cznNum2 - 1].Key;
+                    categoryIds[Verification.Modified[product].ToList()[categoryIndex - 1].Key] = nextId;
+                    nextId++;
+                    var category = Verification.Modified[product].ToList()[categoryIndex - 1].Key;
 
-                    for (int cznNum3 = 1; cznNum3 <= Verification.Modified[prod1Var][cat2Var].Count; cznNum3++)
+                    for (int subgroupIndex = 1; subgroupIndex <= Verification.Modified[product][category].Count; subgroupIndex++)
                     {
-                        cznTemp.Add(new FeatureViewItem { ParentID = catNum[cat2Var], ID = cznNum, Text = Verification.Modified[prod1Var][cat2Var].ToList()[cznNum3 - 1].Key });
-                        subNum[Verification.Modified[prod1Var][cat2Var].ToList()[cznNum3 - 1].Key] = cznNum;
-                        cznNum++;
-                        var sub3Var = Verification.Modified[prod1Var][cat2Var].ToList()[cznNum3 - 1].Key;
+                        items.Add(new FeatureViewItem { ParentID = categoryIds[category], ID = nextId, Text = Verification.Modified[product][category].ToList()[subgroupIndex - 1].Key });
+                        subgroupIds[Verification.Modified[product][category].ToList()[subgroupIndex - 1].Key] = nextId;
+                        nextId++;
+                        var subgroup = Verification.Modified[product][category].ToList()[subgroupIndex - 1].Key;
 
-                        for (int cznNum4 = 1; cznNum4 <= Verification.Modified[prod1Var][cat2Var][sub3Var].Count; cznNum4++)
+                        for (int parameterIndex = 1; parameterIndex <= Verification.Modified[product][category][subgroup].Count; parameterIndex++)
                         {
-                            cznTemp.Add(new FeatureViewItem { ParentID = subNum[sub3Var], ID = cznNum, Text = Verification.Modified[prod1Var][cat2Var][sub3Var].ToList()[cznNum4 - 1].Key });
-                            int parnt = cznNum;
-                            cznNum++;
-                            var par4Var = Verification.Modified[prod1Var][cat2Var][sub3Var].ToList()[cznNum4 - 1].Key;
+                            items.Add(new FeatureViewItem { ParentID = subgroupIds[subgroup], ID = nextId, Text = Verification.Modified[product][category][subgroup].ToList()[parameterIndex - 1].Key });
+                            int parameterId = nextId;
+                            nextId++;
+                            var parameter = Verification.Modified[product][category][subgroup].ToList()[parameterIndex - 1].Key;
                             // Every modified parameter must also exist in Verification.Originals
                             // under the same four keys, or this lookup throws
                             // KeyNotFoundException.
-                            cznTemp.Add(new FeatureViewItem { ParentID = parnt, ID = cznNum, Text = "Original: " + Verification.Originals[prod1Var][cat2Var][sub3Var][par4Var] });
-                            cznNum++;
-                            cznTemp.Add(new FeatureViewItem { ParentID = parnt, ID = cznNum, Text = "Modified: " + Verification.Modified[prod1Var][cat2Var][sub3Var][par4Var] });
-                            cznNum++;
+                            items.Add(new FeatureViewItem { ParentID = parameterId, ID = nextId, Text = "Original: " + Verification.Originals[product][category][subgroup][parameter] });
+                            nextId++;
+                            items.Add(new FeatureViewItem { ParentID = parameterId, ID = nextId, Text = "Modified: " + Verification.Modified[product][category][subgroup][parameter] });
+                            nextId++;
                         }
                     }
                 }
             }
 
-            PopulateFeatureChanges(0, null, cznTemp, maintree);
+            PopulateFeatureChanges(0, null, items, maintree);
             maintree.Dock = DockStyle.Fill;
             maintree.ExpandAll();
             _viewChanges.Controls.Add(maintree);
@@ -1372,50 +1372,50 @@ namespace CANplusConfiguration
             // for each node while the timer rebuilds it.
             maintree.BeginUpdate();
             maintree.Nodes.Clear();
-            List<FeatureViewItem> cznTemp = new List<FeatureViewItem>();
+            List<FeatureViewItem> items = new List<FeatureViewItem>();
 
-            int cznNum = 0001;
-            Dictionary<string, int> prodNum = new Dictionary<string, int>();
-            Dictionary<string, int> catNum = new Dictionary<string, int>();
-            Dictionary<string, int> subNum = new Dictionary<string, int>();
+            int nextId = 1;
+            Dictionary<string, int> productIds = new Dictionary<string, int>();
+            Dictionary<string, int> categoryIds = new Dictionary<string, int>();
+            Dictionary<string, int> subgroupIds = new Dictionary<string, int>();
 
-            for (int cznNum1 = 1; cznNum1 <= Verification.productCount; cznNum1++)
+            for (int productIndex = 1; productIndex <= Verification.productCount; productIndex++)
             {
-                cznTemp.Add(new FeatureViewItem { ParentID = 0, ID = cznNum, Text = Verification.Modified.ToList()[cznNum1 - 1].Key });
-                prodNum.Add(Verification.Modified.ToList()[cznNum1 - 1].Key, cznNum);
-                cznNum++;
-                var prod1Var = Verification.Modified.ToList()[cznNum1 - 1].Key;
+                items.Add(new FeatureViewItem { ParentID = 0, ID = nextId, Text = Verification.Modified.ToList()[productIndex - 1].Key });
+                productIds.Add(Verification.Modified.ToList()[productIndex - 1].Key, nextId);
+                nextId++;
+                var product = Verification.Modified.ToList()[productIndex - 1].Key;
 
-                for (int cznNum2 = 1; cznNum2 <= Verification.Modified[prod1Var].Count; cznNum2++)
+                for (int categoryIndex = 1; categoryIndex <= Verification.Modified[product].Count; categoryIndex++)
                 {
-                    cznTemp.Add(new FeatureViewItem { ParentID = prodNum[prod1Var], ID = cznNum, Text = Verification.Modified[prod1Var].ToList()[cznNum2 - 1].Key });
-                    catNum[Verification.Modified[prod1Var].ToList()[cznNum2 - 1].Key] = cznNum;
-                    cznNum++;
-                    var cat2Var = Verification.Modified[prod1Var].ToList()[cznNum2 - 1].Key;
+                    items.Add(new FeatureViewItem { ParentID = productIds[product], ID = nextId, Text = Verification.Modified[product].ToList()[categoryIndex - 1].Key });
+                    categoryIds[Verification.Modified[product].ToList()[categoryIndex - 1].Key] = nextId;
+                    nextId++;
+                    var category = Verification.Modified[product].ToList()[categoryIndex - 1].Key;
 
-                    for (int cznNum3 = 1; cznNum3 <= Verification.Modified[prod1Var][cat2Var].Count; cznNum3++)
+                    for (int subgroupIndex = 1; subgroupIndex <= Verification.Modified[product][category].Count; subgroupIndex++)
                     {
-                        cznTemp.Add(new FeatureViewItem { ParentID = catNum[cat2Var], ID = cznNum, Text = Verification.Modified[prod1Var][cat2Var].ToList()[cznNum3 - 1].Key });
-                        subNum[Verification.Modified[prod1Var][cat2Var].ToList()[cznNum3 - 1].Key] = cznNum;
-                        cznNum++;
-                        var sub3Var = Verification.Modified[prod1Var][cat2Var].ToList()[cznNum3 - 1].Key;
+                        items.Add(new FeatureViewItem { ParentID = categoryIds[category], ID = nextId, Text = Verification.Modified[product][category].ToList()[subgroupIndex - 1].Key });
+                        subgroupIds[Verification.Modified[product][category].ToList()[subgroupIndex - 1].Key] = nextId;
+                        nextId++;
+                        var subgroup = Verification.Modified[product][category].ToList()[subgroupIndex - 1].Key;
 
-                        for (int cznNum4 = 1; cznNum4 <= Verification.Modified[prod1Var][cat2Var][sub3Var].Count; cznNum4++)
+                        for (int parameterIndex = 1; parameterIndex <= Verification.Modified[product][category][subgroup].Count; parameterIndex++)
                         {
-                            cznTemp.Add(new FeatureViewItem { ParentID = subNum[sub3Var], ID = cznNum, Text = Verification.Modified[prod1Var][cat2Var][sub3Var].ToList()[cznNum4 - 1].Key });
-                            int parnt = cznNum;
-                            cznNum++;
-                            var par4Var = Verification.Modified[prod1Var][cat2Var][sub3Var].ToList()[cznNum4 - 1].Key;
-                            cznTemp.Add(new FeatureViewItem { ParentID = parnt, ID = cznNum, Text = "Original: " + Verification.Originals[prod1Var][cat2Var][sub3Var][par4Var] });
-                            cznNum++;
-                            cznTemp.Add(new FeatureViewItem { ParentID = parnt, ID = cznNum, Text = "Modified: " + Verification.Modified[prod1Var][cat2Var][sub3Var][par4Var] });
-                            cznNum++;
+                            items.Add(new FeatureViewItem { ParentID = subgroupIds[subgroup], ID = nextId, Text = Verification.Modified[product][category][subgroup].ToList()[parameterIndex - 1].Key });
+                            int parameterId = nextId;
+                            nextId++;
+                            var parameter = Verification.Modified[product][category][subgroup].ToList()[parameterIndex - 1].Key;
+                            items.Add(new FeatureViewItem { ParentID = parameterId, ID = nextId, Text = "Original: " + Verification.Originals[product][category][subgroup][parameter] });
+                            nextId++;
+                            items.Add(new FeatureViewItem { ParentID = parameterId, ID = nextId, Text = "Modified: " + Verification.Modified[product][category][subgroup][parameter] });
+                            nextId++;
                         }
                     }
                 }
             }
 
-            PopulateFeatureChanges(0, null, cznTemp, maintree);
+            PopulateFeatureChanges(0, null, items, maintree);
             maintree.ExpandAll();
             maintree.EndUpdate();
         }
