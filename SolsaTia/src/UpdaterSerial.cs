@@ -261,7 +261,7 @@ namespace SolsaTia
                                     // total number of packets sent, which is the number of whole
                                     // 1024-byte blocks plus one. For example, 2500 bytes gives
                                     // 3 packets.
-                                    percentageCompleted = (int)(((double)((double)sentBlocks / (double)(((ProgData.Length) / 1024) + 1))) * 100);
+                                    percentageCompleted = (int)((double)sentBlocks / (ProgData.Length / 1024 + 1) * 100);
                                     if (percentageCompleted != oldPercentageCompleted)
                                     {
                                         oldPercentageCompleted = percentageCompleted;

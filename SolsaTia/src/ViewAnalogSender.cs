@@ -182,7 +182,7 @@ namespace SolsaTia
                             // again keeps the values from the first load for review.
                             if (!Verification.Originals[FactoryResources.ResourceString(ProductId.ToString())][FactoryResources.ResourceString(GroupId.ToString())][_tabParent].ContainsKey(_group.Text + " [Line: " + (i + 1) + "] - [Numeric Updown] - #1"))
 							{
-                                Verification.Originals[FactoryResources.ResourceString(ProductId.ToString())][FactoryResources.ResourceString(GroupId.ToString())][_tabParent].Add(_group.Text + " [Line: " + (i + 1) + "] - [Numeric Updown] - #1", string.Format("{0:0.0}", (double)(double)_resistances[i].Value));
+                                Verification.Originals[FactoryResources.ResourceString(ProductId.ToString())][FactoryResources.ResourceString(GroupId.ToString())][_tabParent].Add(_group.Text + " [Line: " + (i + 1) + "] - [Numeric Updown] - #1", string.Format("{0:0.0}", (double)_resistances[i].Value));
 							}
                             if (!Verification.Originals[FactoryResources.ResourceString(ProductId.ToString())][FactoryResources.ResourceString(GroupId.ToString())][_tabParent].ContainsKey(_group.Text + " [Line: " + (i + 1) + "] - [Numeric Updown] - #2"))
                             {
@@ -192,7 +192,7 @@ namespace SolsaTia
                         else
                         {
                             Verification.Originals[FactoryResources.ResourceString(ProductId.ToString())][FactoryResources.ResourceString(GroupId.ToString())].Add(_tabParent, new Dictionary<string, string>());
-                            Verification.Originals[FactoryResources.ResourceString(ProductId.ToString())][FactoryResources.ResourceString(GroupId.ToString())][_tabParent].Add(_group.Text + " [Line: " + (i + 1) + "] - [Numeric Updown] - #1", string.Format("{0:0.0}", (double)(double)_resistances[i].Value));
+                            Verification.Originals[FactoryResources.ResourceString(ProductId.ToString())][FactoryResources.ResourceString(GroupId.ToString())][_tabParent].Add(_group.Text + " [Line: " + (i + 1) + "] - [Numeric Updown] - #1", string.Format("{0:0.0}", (double)_resistances[i].Value));
                             Verification.Originals[FactoryResources.ResourceString(ProductId.ToString())][FactoryResources.ResourceString(GroupId.ToString())][_tabParent].Add(_group.Text + " [Line: " + (i + 1) + "] - [Numeric Updown] - #2", _values[i].Value.ToString());
                         }
                     }
@@ -200,7 +200,7 @@ namespace SolsaTia
                     {
                         Verification.Originals[FactoryResources.ResourceString(ProductId.ToString())].Add(FactoryResources.ResourceString(GroupId.ToString()), new Dictionary<string, Dictionary<string, string>>());
                         Verification.Originals[FactoryResources.ResourceString(ProductId.ToString())][FactoryResources.ResourceString(GroupId.ToString())].Add(_tabParent, new Dictionary<string, string>());
-                        Verification.Originals[FactoryResources.ResourceString(ProductId.ToString())][FactoryResources.ResourceString(GroupId.ToString())][_tabParent].Add(_group.Text + " [Line: " + (i + 1) + "] - [Numeric Updown] - #1", string.Format("{0:0.0}", (double)(double)_resistances[i].Value));
+                        Verification.Originals[FactoryResources.ResourceString(ProductId.ToString())][FactoryResources.ResourceString(GroupId.ToString())][_tabParent].Add(_group.Text + " [Line: " + (i + 1) + "] - [Numeric Updown] - #1", string.Format("{0:0.0}", (double)_resistances[i].Value));
                         Verification.Originals[FactoryResources.ResourceString(ProductId.ToString())][FactoryResources.ResourceString(GroupId.ToString())][_tabParent].Add(_group.Text + " [Line: " + (i + 1) + "] - [Numeric Updown] - #2", _values[i].Value.ToString());
                     }
                 }
@@ -209,7 +209,7 @@ namespace SolsaTia
                     Verification.Originals.Add(FactoryResources.ResourceString(ProductId.ToString()), new Dictionary<string, Dictionary<string, Dictionary<string, string>>>());
                     Verification.Originals[FactoryResources.ResourceString(ProductId.ToString())].Add(FactoryResources.ResourceString(GroupId.ToString()), new Dictionary<string, Dictionary<string, string>>());
                     Verification.Originals[FactoryResources.ResourceString(ProductId.ToString())][FactoryResources.ResourceString(GroupId.ToString())].Add(_tabParent, new Dictionary<string, string>());
-                    Verification.Originals[FactoryResources.ResourceString(ProductId.ToString())][FactoryResources.ResourceString(GroupId.ToString())][_tabParent].Add(_group.Text + " [Line: " + (i + 1) + "] - [Numeric Updown] - #1", string.Format("{0:0.0}", (double)(double)_resistances[i].Value));
+                    Verification.Originals[FactoryResources.ResourceString(ProductId.ToString())][FactoryResources.ResourceString(GroupId.ToString())][_tabParent].Add(_group.Text + " [Line: " + (i + 1) + "] - [Numeric Updown] - #1", string.Format("{0:0.0}", (double)_resistances[i].Value));
                     Verification.Originals[FactoryResources.ResourceString(ProductId.ToString())][FactoryResources.ResourceString(GroupId.ToString())][_tabParent].Add(_group.Text + " [Line: " + (i + 1) + "] - [Numeric Updown] - #2", _values[i].Value.ToString());
                 }
             }
@@ -256,7 +256,7 @@ namespace SolsaTia
                             {
                                 if (_type == "resistances")
                                 {
-                                    Verification.CFModTest(FactoryResources.ResourceString(ProductId.ToString()) + "|" + FactoryResources.ResourceString(GroupId.ToString()) + "|" + _tabParent + "|" + _group.Text, string.Format("{0:0.0}", (double)(double)_resistances[i].Value), " [Line: " + (i + 1) + "] - [Numeric Updown] - #1", "");
+                                    Verification.CFModTest(FactoryResources.ResourceString(ProductId.ToString()) + "|" + FactoryResources.ResourceString(GroupId.ToString()) + "|" + _tabParent + "|" + _group.Text, string.Format("{0:0.0}", (double)_resistances[i].Value), " [Line: " + (i + 1) + "] - [Numeric Updown] - #1", "");
                                 }
                                 else
                                 {
@@ -556,7 +556,7 @@ namespace SolsaTia
                 {
 					// The edit is recorded before the parameter is rewritten. The key text must
 					// match what PopulateOriginals stored for this row.
-					Verification.CFModTest(FactoryResources.ResourceString(ProductId.ToString()) + "|" + FactoryResources.ResourceString(GroupId.ToString()) + "|" + _tabParent + "|" + _group.Text, string.Format("{0:0.0}", (double)(double)_resistances[i].Value), " [Line: " + (i + 1) + "] - [Numeric Updown] - #1", "");
+					Verification.CFModTest(FactoryResources.ResourceString(ProductId.ToString()) + "|" + FactoryResources.ResourceString(GroupId.ToString()) + "|" + _tabParent + "|" + _group.Text, string.Format("{0:0.0}", (double)_resistances[i].Value), " [Line: " + (i + 1) + "] - [Numeric Updown] - #1", "");
                     // Byte order is handled by hand with the reversed indexes below, so the
                     // parameter's own endian conversion is turned off.
                     param.ConvertEndian = false;
