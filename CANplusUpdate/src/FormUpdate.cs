@@ -229,7 +229,7 @@ namespace CANplusUpdate
         }
 
         /// <summary>
-        /// Shows the end result of an update (green bar on success, red otherwise) and gives the
+        /// Shows the end result of an update (a green bar on success, red text otherwise) and gives the
         /// menu back.
         /// </summary>
         private void UpdateDone(UpdateStatus result, string detail)

@@ -908,7 +908,7 @@ namespace SolsaTia
         /// </summary>
         db_AT1T1I_SCR_TANK_TEMP_SPN65110,
 
-        // #583 Add MTU T4 Final CANbus Messaging
+        // MTU T4 Final CANbus Messaging
         db_PROP_MTU_DEF_LAMP_REQ,
         /// <summary>
         /// These members have no explicit values, so each one's number is its position in the list.
