@@ -1435,15 +1435,12 @@ namespace SolsaTia
 				}
 				if ((product.IsConfigured) && ((product.Id == ProductId.CPIO) || (product.Id == ProductId.CPTI)))
 				{
-					// 255.255 marks that no template has been looked up yet. It is reset here so
-					// each product and each write looks up its own template.
+					// Each product and each write looks up its own template. 255.255 stays when the
+					// lookup fails.
 					TemplateRequiredVersion = new Version(255, 255);
-					if (TemplateRequiredVersion == new Version(255,255))
-					{
-						Byte TemplateNumber;
-						FactoryProducts.GetParameterById(product.Id, ParameterId.ENGINE_TEMPLATE).GetRawValueAs(out TemplateNumber);
-						FetchTemplateVersionNonView(product.Id, TemplateNumber);
-					}
+					Byte TemplateNumber;
+					FactoryProducts.GetParameterById(product.Id, ParameterId.ENGINE_TEMPLATE).GetRawValueAs(out TemplateNumber);
+					FetchTemplateVersionNonView(product.Id, TemplateNumber);
 				}
 				if ((product.IsConfigured) && ((product.Id == ProductId.CPIO) || (product.Id == ProductId.CPTI)))
 				{
