@@ -80,7 +80,6 @@ namespace SolsaTia
                 else
                 {
                     // .csv extensions is the old format that needs to be converted to XML
-                    document = new XmlDocument();
                     // Any exception from the CSV conversion, such as a short line or a bad hex
                     // field, lands in the catch below and makes Load return false.
                     document = ConvertToXML(filename);
