@@ -284,38 +284,18 @@ namespace SolsaTia
 			}
 			if (_messageoccurences.ContainsKey(id))
 			{
-				if (_listmessages.InvokeRequired)
-				{
-
-                    _listmessages.Invoke((MethodInvoker)delegate ()
-					{
-						// The dictionary row is reused, so only its texts change; the row stays at
-						// the position where the ID was first seen.
-						_messageoccurences[id].Text = DateTime.Now.ToString("HH:mm:ss.ffff");
-						_messageoccurences[id].SubItems[2].Text = id.ToString("X");
-						_messageoccurences [id].SubItems [3].Text = data [0].ToString ("X2");
-						_messageoccurences [id].SubItems [4].Text = data [1].ToString ("X2");
-						_messageoccurences [id].SubItems [5].Text = data [2].ToString ("X2");
-						_messageoccurences [id].SubItems [6].Text = data [3].ToString ("X2");
-						_messageoccurences [id].SubItems [7].Text = data [4].ToString ("X2");
-						_messageoccurences [id].SubItems [8].Text = data [5].ToString ("X2");
-						_messageoccurences [id].SubItems [9].Text = data [6].ToString ("X2");
-						_messageoccurences [id].SubItems [10].Text = data [7].ToString ("X2");
-					});
-				}
-				else
-				{
-					_messageoccurences[id].Text = DateTime.Now.ToString("HH:mm:ss.ffff");
-					_messageoccurences[id].SubItems[2].Text = id.ToString("X");
-					_messageoccurences [id].SubItems [3].Text = data [0].ToString ("X2");
-					_messageoccurences [id].SubItems [4].Text = data [1].ToString ("X2");
-					_messageoccurences [id].SubItems [5].Text = data [2].ToString ("X2");
-					_messageoccurences [id].SubItems [6].Text = data [3].ToString ("X2");
-					_messageoccurences [id].SubItems [7].Text = data [4].ToString ("X2");
-					_messageoccurences [id].SubItems [8].Text = data [5].ToString ("X2");
-					_messageoccurences [id].SubItems [9].Text = data [6].ToString ("X2");
-					_messageoccurences [id].SubItems [10].Text = data [7].ToString ("X2");
-				}
+				// The dictionary row is reused, so only its texts change; the row stays at
+				// the position where the ID was first seen.
+				_messageoccurences[id].Text = DateTime.Now.ToString("HH:mm:ss.ffff");
+				_messageoccurences[id].SubItems[2].Text = id.ToString("X");
+				_messageoccurences [id].SubItems [3].Text = data [0].ToString ("X2");
+				_messageoccurences [id].SubItems [4].Text = data [1].ToString ("X2");
+				_messageoccurences [id].SubItems [5].Text = data [2].ToString ("X2");
+				_messageoccurences [id].SubItems [6].Text = data [3].ToString ("X2");
+				_messageoccurences [id].SubItems [7].Text = data [4].ToString ("X2");
+				_messageoccurences [id].SubItems [8].Text = data [5].ToString ("X2");
+				_messageoccurences [id].SubItems [9].Text = data [6].ToString ("X2");
+				_messageoccurences [id].SubItems [10].Text = data [7].ToString ("X2");
 			}
 			else
 			{
@@ -350,18 +330,7 @@ namespace SolsaTia
 				_messageoccurences [id].SubItems.Add (data [6].ToString ("X2"));
 				_messageoccurences [id].SubItems.Add (data [7].ToString ("X2"));
 
-				if (_listmessages.InvokeRequired)
-				{
-
-                    _listmessages.Invoke((MethodInvoker)delegate ()
-						{
-							_listmessages.Items.Add(_messageoccurences[id]);
-						});
-				}
-				else
-				{
-					_listmessages.Items.Add(_messageoccurences[id]);
-				}
+				_listmessages.Items.Add(_messageoccurences[id]);
 			}
 		}
 
