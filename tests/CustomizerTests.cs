@@ -150,6 +150,19 @@ namespace Tests
         }
 
         [Fact]
+        public void OpenShowsAPinHeldInTwoBytes()
+        {
+            string path = Temp("shortpin.lfx");
+            File.WriteAllText(path, "<JALTARIA><Products><Product Id=\"CP640C\"><Parameter Id=\"SYSTEM_PIN_KEY\" HexValue=\"4321\"/></Product></Products></JALTARIA>");
+            Customizer.Install(regionalConfigured: true);
+            using (var customizer = new Customizer(path))
+            {
+                var pin = customizer.EditorControls<NumericUpDown>(ProductId.CP640C, ParameterGroupId.GROUP_SYSTEM, "OPTION_PIN_ENTRY");
+                Assert.Equal(new decimal[] { 4, 3, 2, 1 }, pin.Select(digit => digit.Value));
+            }
+        }
+
+        [Fact]
         public void ViewChangesListsTheEditsOfTwoProductsEachWithItsPins()
         {
             Customizer.Install(regionalConfigured: true);

@@ -350,11 +350,11 @@ namespace SolsaTia
                 {
                     temp = new byte[] { temp[0], temp[1], temp[2], 0 };
                 }
-                // For a 2-byte buffer only the first byte after any reversal is returned. Example:
-                // target 00 2A gives 0x2A.
+                // A 2-byte buffer reads as an unsigned 16-bit value. Example: target 43 21 gives
+                // 0x4321.
                 if (temp.Length == 2)
                 {
-                    Value = Convert.ToInt32(temp[0]);
+                    Value = BitConverter.ToUInt16(temp, 0);
                 }
                 else
                 {

@@ -395,28 +395,33 @@ namespace SolsaTia
 
 			// Stop CANplus Adapter and Close Driver Connection
 			// If we're running then attempt to stop and handle errors
-			if (m_bIsRunning)
+			// The timer callback receives under the same lock, so the adapter is not stopped and
+			// closed while a receive is still using it.
+			lock (this)
 			{
-				if (CANdoSetState(m_CANdoUSB, STOP) == 0)
+				if (m_bIsRunning)
 				{
-					m_bIsRunning = false;
-				}
+					if (CANdoSetState(m_CANdoUSB, STOP) == 0)
+					{
+						m_bIsRunning = false;
+					}
 
-				// If we're opened then close
-				if (m_CANdoUSB.OpenFlag == OPEN)
-				{
-					CANdoClose(m_CANdoUSB);
+					// If we're opened then close
+					if (m_CANdoUSB.OpenFlag == OPEN)
+					{
+						CANdoClose(m_CANdoUSB);
+					}
 				}
-			}
-			else // Check if the adapter needs to be stopped or closed, ignore errors
-			{
-				try
+				else // Check if the adapter needs to be stopped or closed, ignore errors
 				{
-					CANdoSetState(m_CANdoUSB, STOP);
-					CANdoClose(m_CANdoUSB);
-				}
-				catch (Exception)
-				{
+					try
+					{
+						CANdoSetState(m_CANdoUSB, STOP);
+						CANdoClose(m_CANdoUSB);
+					}
+					catch (Exception)
+					{
+					}
 				}
 			}
 		}

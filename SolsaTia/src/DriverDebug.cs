@@ -430,7 +430,10 @@ namespace SolsaTia
             // false, and it sets _signal.
             _thread = new Thread(Com_Thread);
             _thread.Start();
-            _GetCANdoStatus();
+            lock (this)
+            {
+                _GetCANdoStatus();
+            }
 
             return _running;
         }
@@ -445,15 +448,15 @@ namespace SolsaTia
                 // This is cleared first so Com_Thread leaves its loop before the adapter is
                 // stopped and closed.
                 _running = false;
+                // The wait is capped at 3 s so shutdown cannot hang if the thread never set the
+                // signal.
+                _signal.WaitOne(3000);
+                _signal.Reset();
                 CANdoSetState(m_CANdoUSB, STOP);
                 if (m_CANdoUSB.OpenFlag == OPEN)
                 {
                     CANdoClose(m_CANdoUSB);
                 }
-                // The wait is capped at 3 s so shutdown cannot hang if the thread never set the
-                // signal.
-                _signal.WaitOne(3000);
-                _signal.Reset();
                 _thread = null;
             }
             catch (Exception)
@@ -469,53 +472,56 @@ namespace SolsaTia
         {
             // Returns null when the adapter is not running, when the receive call fails, or when
             // no queued frame matches.
-            MessageCAN cm = null;
-            if (_running)
+            lock (this)
             {
-                if (CANdoReceive(m_CANdoUSB, m_CANBufferPointer, m_CANdoStatus) == CANDO_SUCCESS)
+                MessageCAN cm = null;
+                if (_running)
                 {
-                    // Get Buffer Control Data
-                    m_CANBufferControl = (TCANdoCANBufferControl)Marshal.PtrToStructure(m_CANBufferControlPointer, m_CANBufferControlType);
-
-                    // Stops at the first matching frame. Frames that don't match are consumed and
-                    // lost to other readers.
-                    while ((cm == null) && ((m_CANBufferControl.ReadIndex != m_CANBufferControl.WriteIndex) || (m_CANBufferControl.FullFlag == 1)))
+                    if (CANdoReceive(m_CANdoUSB, m_CANBufferPointer, m_CANdoStatus) == CANDO_SUCCESS)
                     {
-                        // Get Data from Read Index
-                        m_CANDataPointer = IntPtr.Add(m_CANBufferPointer, m_CANBufferControl.ReadIndex * m_CANDataSize);
-                        m_CANData = (TCANdoCAN)Marshal.PtrToStructure(m_CANDataPointer, m_CANDataType);
+                        // Get Buffer Control Data
+                        m_CANBufferControl = (TCANdoCANBufferControl)Marshal.PtrToStructure(m_CANBufferControlPointer, m_CANBufferControlType);
 
-                        foreach (UInt16 PGNLookup in PGNsToLookFor)
+                        // Stops at the first matching frame. Frames that don't match are consumed and
+                        // lost to other readers.
+                        while ((cm == null) && ((m_CANBufferControl.ReadIndex != m_CANBufferControl.WriteIndex) || (m_CANBufferControl.FullFlag == 1)))
                         {
-                            // Compares bits 8–23 of the 29-bit identifier, leaving out the low
-                            // source-address byte. For example, ID 0x18FEF100 >> 8 = 0x18FEF1, and
-                            // truncating to UInt16 gives 0xFEF1.
-                            if ((UInt16)(m_CANData.ID >> 8) == PGNLookup)
+                            // Get Data from Read Index
+                            m_CANDataPointer = IntPtr.Add(m_CANBufferPointer, m_CANBufferControl.ReadIndex * m_CANDataSize);
+                            m_CANData = (TCANdoCAN)Marshal.PtrToStructure(m_CANDataPointer, m_CANDataType);
+
+                            foreach (UInt16 PGNLookup in PGNsToLookFor)
                             {
-                                cm = new MessageCAN();
-                                cm.ID29 = m_CANData.ID;
-                                // This is always 8, because Data is marshalled at a fixed length.
-                                // The frame's DLC is not used.
-                                cm.DataLen = (Byte)m_CANData.Data.GetLength(0);
-                                cm.Data = m_CANData.Data;
-                                break;
+                                // Compares bits 8–23 of the 29-bit identifier, leaving out the low
+                                // source-address byte. For example, ID 0x18FEF100 >> 8 = 0x18FEF1, and
+                                // truncating to UInt16 gives 0xFEF1.
+                                if ((UInt16)(m_CANData.ID >> 8) == PGNLookup)
+                                {
+                                    cm = new MessageCAN();
+                                    cm.ID29 = m_CANData.ID;
+                                    // This is always 8, because Data is marshalled at a fixed length.
+                                    // The frame's DLC is not used.
+                                    cm.DataLen = (Byte)m_CANData.Data.GetLength(0);
+                                    cm.Data = m_CANData.Data;
+                                    break;
+                                }
                             }
-                        }
 
-                        // Update Buffer Control Read Index
-                        if (++m_CANBufferControl.ReadIndex >= CAN_BUFFER_LENGTH)
-                        {
-                            m_CANBufferControl.ReadIndex = 0;
-                        }
-                        // Reading one slot always clears the full condition.
-                        m_CANBufferControl.FullFlag = 0;
-                        Marshal.StructureToPtr(m_CANBufferControl, m_CANBufferControlPointer, true);
+                            // Update Buffer Control Read Index
+                            if (++m_CANBufferControl.ReadIndex >= CAN_BUFFER_LENGTH)
+                            {
+                                m_CANBufferControl.ReadIndex = 0;
+                            }
+                            // Reading one slot always clears the full condition.
+                            m_CANBufferControl.FullFlag = 0;
+                            Marshal.StructureToPtr(m_CANBufferControl, m_CANBufferControlPointer, true);
 
+                        }
+                        _DecodeCANdoStatus();
                     }
-                    _DecodeCANdoStatus();
                 }
+                return cm;
             }
-            return cm;
         }
 
         /// <summary>
@@ -523,9 +529,8 @@ namespace SolsaTia
         /// </summary>
         public MessageCAN _ReceiveCANMessage()
         {
-            // Locks on the instance, shared with TransmitCANMessage, so receive and transmit calls
-            // do not overlap. The private ReceiveCANMessage used by Com_Thread does not take this
-            // lock.
+            // Locks on the instance, shared with TransmitCANMessage, ReceiveCANMessageForPGNs and
+            // Com_Thread, so receive and transmit calls do not overlap.
             lock (this)
             {
                 MessageCAN cm = null;
@@ -694,7 +699,10 @@ namespace SolsaTia
             while (_running)
             {
                 MessageCAN cm = null;
-                cm = ReceiveCANMessage();
+                lock (this)
+                {
+                    cm = ReceiveCANMessage();
+                }
 
                 // Send data to client, when we receive new frame from CANdo
                 if (cm != null)

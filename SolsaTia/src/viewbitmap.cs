@@ -584,7 +584,8 @@ namespace SolsaTia
                 m_PictureBox.Image = Image.FromFile(filename);
 
                 // For mono this is 160*128/8*2 + 3 = 5123 bytes. The row buffers are fixed at 2560
-                // = 20*128 bytes, which matches only the 160x128 size.
+                // = 20*128 bytes, which matches only the 160x128 size; a colour view takes its own
+                // layout below.
                 byte[] bitmap = new byte[(BITMAP_WIDTH * BITMAP_HEIGHT / 8) * 2 + offset];
                 byte[] row1 = new byte[2560];      // 20 bytes by 128 rows
                 byte[] row2 = new byte[2560];    // temp storage for 2nd type
@@ -592,6 +593,27 @@ namespace SolsaTia
                 // accepted.
                 Bitmap tmpBitmap = new Bitmap(m_PictureBox.Image, BITMAP_WIDTH, BITMAP_HEIGHT);
                 byte[] bit = { 0x80, 0x40, 0x20, 0x10, 0x08, 0x04, 0x02, 0x01 };
+
+                // Colour is stored as the decoder reads it: a 12-byte header (type 0, then width
+                // and height as 32-bit ints) and one little-endian RGB565 word per pixel, row by row.
+                if (m_colour)
+                {
+                    bitmap = new byte[(BITMAP_WIDTH * BITMAP_HEIGHT * 2) + 12];
+                    BitConverter.GetBytes(BITMAP_WIDTH).CopyTo(bitmap, 4);
+                    BitConverter.GetBytes(BITMAP_HEIGHT).CopyTo(bitmap, 8);
+                    for (int h = 0; h < BITMAP_HEIGHT; h++)
+                    {
+                        for (int w = 0; w < BITMAP_WIDTH; w++)
+                        {
+                            Color pixel = tmpBitmap.GetPixel(w, h);
+                            UInt16 colour16 = (UInt16)(((pixel.R >> 3) << 11) | ((pixel.G >> 2) << 5) | (pixel.B >> 3));
+                            BitConverter.GetBytes(colour16).CopyTo(bitmap, 12 + (((h * BITMAP_WIDTH) + w) * 2));
+                        }
+                    }
+                    _parameter.SetRawValueFrom(bitmap);
+                    Refresh();
+                    return;
+                }
 
                 Color colour;
                 byte refColour;
